@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using VestLocalization;
+
+namespace FenroVel
+{
+	public partial class MigrateDatabase : Form
+	{
+	}
+}
