@@ -6,6 +6,7 @@ using HyDrawSystem;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
+using PropertyValueChangedEventArgs = HyDrawSystem.PropertyValueChangedEventArgs;
 namespace FenroVel;
 
 [DesignerGenerated]

@@ -81,7 +81,7 @@ namespace FenroVel
             string strLibraryPath = MComponent.outility.UnqualifyPath(MComponent.outility.SymbolLibraryPath);
             // The helper is disposed as soon as the table is read, so every row is copied into the
             // lists below before use.
-            JalnoVikGenData clsGendata = new JalnoVikGenData("", null, 0);
+            HyDrawGenData clsGendata = new HyDrawGenData("", null, 0);
             dtLibrary = clsGendata.GetLibraryDetailsWithSubSystem();
             clsGendata.Dispose();
             clsGendata = null;

@@ -5,11 +5,9 @@ using System.Data.Common;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using HyDrawAddinManager;
 using HyDrawLibraryManager;
 using HyDrawSystem;
 using HyDrawSystem.Utilities;
-using BasicFunction;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace FenroVel

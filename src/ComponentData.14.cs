@@ -12,7 +12,6 @@ using HyDrawSystem.Shapes;
 using HyDrawSystem.Utilities.Modules;
 using Microsoft.VisualBasic.CompilerServices;
 using VestLocalization;
-using DOCUMENT_OPEN_MODE = HyDrawLibraryManager.Utilities.Common.DOCUMENT_OPEN_MODE;
 using HyDrawSystem.IONames;
 
 namespace FenroVel

@@ -4,7 +4,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using FenroVel;
 using System.Data;
 using System.Data.OleDb;
-using FenroVel.DatabaseVersion;
 using HyDrawSystem;
 
 namespace FenroVel

@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic;
 using HyDrawSystem;
 using HyDrawSystem.Utilities;
-using FenroVel.MAddGeometry;
 using Microsoft.Office.Interop;
 using static FenroVel.MComponent;
 

@@ -235,7 +235,7 @@ namespace FenroVel
         }
         private static bool IsNumericLiteral(string value)
         {
-            return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double number) && double.IsFinite(number);
+            return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out double number) && !double.IsNaN(number) && !double.IsInfinity(number);
         }
         // #End Region
 

@@ -470,7 +470,7 @@ namespace FenroVel
                 sql += " from PropertyDataType , Properties where PropertyDataType.PropertyTypeID = Properties.PropertyDataType) table1 ";
                 sql += " LEFT JOIN ";
                 sql += " (SELECT Properties.PropertyID , Unit.Unit , UnitCategory.UnitCategory FROM Unit,  Unitcategory , Properties";
-                if (UnitType == Utilities.EnumUnitType.Imperial)
+                if (UnitType == HyDrawSystem.Utilities.EnumUnitType.Imperial)
                 {
                     sql += " Where Unit.UnitId = Unitcategory.UnitIDImperial and ";
                 }

@@ -13,9 +13,6 @@ namespace FenroVel
     {
         #region Declarations
 
-        public OleDbConnection oConn;
-        public static bool IsHyDrawCall = false;
-        public static bool UseSQLInHyDraw = false;
 
         #endregion
 

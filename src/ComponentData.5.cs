@@ -1,4 +1,3 @@
-using FenroVel.Classes.ExternalPort;
 using HyDrawSystem;
 using HyDrawSystem.Utilities;
 using Microsoft.VisualBasic.CompilerServices;

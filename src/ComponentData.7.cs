@@ -17,7 +17,7 @@ namespace FenroVel
         /// <param name="oCompData"></param>
         /// <param name="IDModelCode"></param>
         /// <returns>returns true when all properties were processed</returns>
-        public bool UpdateComponentDataWCF(PropertySpec[] oCompData, int IDModelCode, ref string strMsg, Utilities.EnumUnitType UnitType)
+        public bool UpdateComponentDataWCF(PropertySpec[] oCompData, int IDModelCode, ref string strMsg, HyDrawSystem.Utilities.EnumUnitType UnitType)
         {
             try
             {
@@ -42,7 +42,7 @@ namespace FenroVel
             }
         }
 
-        public string GetPropertyUnits(string InternalName, Utilities.EnumUnitType UnitType)
+        public string GetPropertyUnits(string InternalName, HyDrawSystem.Utilities.EnumUnitType UnitType)
         {
             int UnitCategoryID = GetPropertyUnitCategoryID(InternalName);
             if (UnitCategoryID != 0)
@@ -56,7 +56,7 @@ namespace FenroVel
             }
         }
 
-        public string GetDesignPropertyUnits(string InternalName, Utilities.EnumUnitType UnitType)
+        public string GetDesignPropertyUnits(string InternalName, HyDrawSystem.Utilities.EnumUnitType UnitType)
         {
             int UnitCategoryID = GetDesignPropertyUnitCategoryID(InternalName);
             if (UnitCategoryID != 0)
@@ -213,7 +213,7 @@ namespace FenroVel
         /// <param name="oCompData"></param>
         /// <param name="IDModelCode"></param>
         /// <returns>returns true when the component was updated</returns>
-        public bool UpdateComponentData(Properties oCompData, int IDModelCode, ref string strMsg, Utilities.EnumUnitType UnitType, bool HyDrawCall = false, bool IsHyDrawUseSQL = false)
+        public bool UpdateComponentData(Properties oCompData, int IDModelCode, ref string strMsg, HyDrawSystem.Utilities.EnumUnitType UnitType, bool HyDrawCall = false, bool IsHyDrawUseSQL = false)
         {
             try
             {

@@ -842,8 +842,4 @@ public partial class ComponentData : IDisposable
         return false;
     }
 
-    private static bool IsNumericLiteral(string value)
-    {
-        return decimal.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
-    }
 }

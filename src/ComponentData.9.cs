@@ -386,15 +386,6 @@ public partial class ComponentData : IDisposable
     }
 
 
-    private static string EscapeSqlText(string value)
-    {
-        return value?.Replace("'", "''");
-    }
-
-    private static bool IsNumericLiteral(string value)
-    {
-        return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
-    }
 
     /// <summary>
     /// Update Design Property

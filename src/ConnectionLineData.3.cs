@@ -1,4 +1,3 @@
-using HyDrawLibraryManager.VestLibrary.MastersUtility;
 using HyDrawSystem.Utilities;
 using System;
 using System.Data;

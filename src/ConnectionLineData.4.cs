@@ -15,16 +15,6 @@ namespace FenroVel
     public partial class ConnectionLineData : IDisposable
     {
         /// <summary>
-        /// Doubles each single quote so the value can sit inside a '...' SQL literal, for example
-        /// O'Brien becomes O''Brien. A null input comes back as null, and concatenating that null
-        /// into a query adds nothing between the quotes.
-        /// </summary>
-        private static string EscapeSqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
-        /// <summary>
         /// Wraps a table or column name in square brackets and doubles any closing bracket, so a]b
         /// becomes [a]]b]. A null is treated as empty and gives [].
         /// </summary>
@@ -41,7 +31,7 @@ namespace FenroVel
         private static string SqlNumberLiteral(string value)
         {
             double number;
-            if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number) && double.IsFinite(number))
+            if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out number) && !double.IsNaN(number) && !double.IsInfinity(number))
             {
                 // The "R" format round-trips the double, so the literal compares equal to the
                 // parsed value and keeps the full digits rather than a shortened form.

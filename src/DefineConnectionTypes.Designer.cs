@@ -490,7 +490,7 @@ namespace FenroVel
         private void DefineComponentTypes_Load(object sender, EventArgs e)
         {
             mvarDataHyDraw = new HyDrawGenData(string.Empty);
-            oConnectionData = new ConnectionLineData("", MMDataAccessLib.DataBaseTypeEx.Primary_Access, 0);
+            oConnectionData = new ConnectionLineData("", null, 0);
             LoadConnectionLineData();
             cmbApplication.SelectedItem = null;
             ExpandORCollapse(null, null);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using HyDrawControls;
 using HyDrawLibraryManager_AddGeometry;
-using HyDrawPagesUtility;
 using HyDrawSystem;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

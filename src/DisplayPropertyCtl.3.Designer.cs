@@ -5,7 +5,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace FenroVel
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class DisplayPropertyCtl : global::System.Windows.Forms.UserControl
     {
         // Methods
@@ -136,24 +135,5 @@ namespace FenroVel
             }
         }
 
-        // Fields
-        private EnumItemType mvarItemType;
-        private object mvarDataObject;
-        private EnumUnitType CurntUnitType;
-        internal Button butSelProp3;
-        internal Button butSelProp1;
-        internal TextBox TxtDisplayName;
-        internal TextBox txtProp3Suffix;
-        internal TextBox txtProp2Suffix;
-        internal TextBox txtProp1Suffix;
-        internal TextBox txtProp3Prefix;
-        internal TextBox txtProp2Prefix;
-        internal TextBox txtProp1Prefix;
-        internal TextBox txtProp3;
-        internal CheckBox ChkProp3UnitDisplay;
-        internal TextBox txtProp2;
-        internal CheckBox ChkProp2UnitDisplay;
-        internal TextBox txtProp1;
-        internal CheckBox ChkProp1UnitDisplay;
     }
 }

@@ -7,9 +7,9 @@ namespace FenroVel;
 [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 public partial class DisplayPropertyCtl : global::System.Windows.Forms.UserControl
 {
-	private JalnoVikSystem.Utilities.EnumItemType mvarItemType;
-	private object mvarDataObject;
-	private JalnoVikSystem.Utilities.EnumUnitType CurntUnitType;
+	private HyDrawSystem.Utilities.EnumItemType mvarItemType;
+	private dynamic mvarDataObject;
+	private HyDrawSystem.Utilities.EnumUnitType CurntUnitType;
 	private string oProperty1;
 	private string oProperty2;
 	private string oProperty3;
@@ -46,7 +46,7 @@ public partial class DisplayPropertyCtl : global::System.Windows.Forms.UserContr
 	internal global::System.Windows.Forms.TextBox txtProp1;
 	internal global::System.Windows.Forms.CheckBox ChkProp1UnitDisplay;
 
-	public JalnoVikSystem.Utilities.EnumItemType ItemType
+	public HyDrawSystem.Utilities.EnumItemType ItemType
 	{
 		get
 		{
@@ -60,7 +60,7 @@ public partial class DisplayPropertyCtl : global::System.Windows.Forms.UserContr
 
 	public object DataIntObject { get => mvarDataObject; set => mvarDataObject = value; }
 
-	public JalnoVikSystem.Utilities.EnumUnitType unitType { get => CurntUnitType; set => CurntUnitType = value; }
+	public HyDrawSystem.Utilities.EnumUnitType unitType { get => CurntUnitType; set => CurntUnitType = value; }
 
 	public void ShowDisplayProperty(string Name, int Id)
 	{

@@ -4,7 +4,7 @@ using System.Data;
 using System.Security.Cryptography;
 using Microsoft.Win32;
 using System.Windows.Forms;
-using MComponent;
+using static FenroVel.MComponent;
 
 namespace FenroVel
 {

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
+using PropertyValueChangedEventArgs = HyDrawSystem.PropertyValueChangedEventArgs;
 namespace FenroVel
 {
     /// <summary>

@@ -626,7 +626,7 @@ namespace FenroVel
 
                 // Example: "\docs\a.pdf" gives file "a.pdf" and subfolder "docs". Replace removes
                 // every occurrence of the file name, not only the last one.
-                absPath = txtRelativeFilepath.Text.Trim().Split(@"\");
+                absPath = txtRelativeFilepath.Text.Trim().Split('\\');
                 NewFileName = absPath[absPath.Length - 1];
                 NewSubFolder = txtRelativeFilepath.Text.Trim().Replace(NewFileName, string.Empty);
                 if (NewSubFolder.StartsWith(@"\"))
@@ -642,7 +642,7 @@ namespace FenroVel
             else
             {
                 // web
-                absPath = txtRelativeFilepath.Text.Trim().Split(@"/");
+                absPath = txtRelativeFilepath.Text.Trim().Split('/');
                 NewFileName = absPath[absPath.Length - 1];
                 NewSubFolder = txtRelativeFilepath.Text.Trim().Replace(NewFileName, string.Empty);
             }

@@ -364,7 +364,7 @@ namespace FenroVel
 
 			try
 			{
-				ComponentData.ComponentData oCompData = new ComponentData.ComponentData(oDataPath, null, 0);
+				ComponentData oCompData = new ComponentData(oDataPath, null, 0);
 				oCompData.UpdateTablesToComponentDataForHyDrawCAD2018();
 				oCompData.UpdateTablesToComponentDataForHyDrawCAD2018ComponentTypeGroup();
 				oCompData.InsertComponentGroupIDInComponentTable();
@@ -401,7 +401,7 @@ namespace FenroVel
 		{
 			try
 			{
-				ComponentData.ComponentData oCompData = new ComponentData.ComponentData(oDataPath, null, 0);
+				ComponentData oCompData = new ComponentData(oDataPath, null, 0);
 				oCompData.UpdateComponentTypeGroupTableForHyDrawCAD2019();
 			}
 			catch (Exception ex)
@@ -409,7 +409,7 @@ namespace FenroVel
 			}
 		}
 
-		private void InsertdefaultSubsysComponentGroup(ComponentData.ComponentData oCompData)
+		private void InsertdefaultSubsysComponentGroup(ComponentData oCompData)
 		{
 			string sGrpName = "Manifold Assembly";
 			string sGrpCode = "ManifoldAssembly";

@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using VestLocalization;
-using HyDraw;
 using Microsoft.Office.Interop.Access.Dao;
 namespace FenroVel
 {

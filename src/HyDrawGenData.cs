@@ -1,6 +1,5 @@
 using HyDrawLibraryManager_AddGeometry;
 using HyDrawSystem.Utilities;
-using HyDraw_Library_Manager;
 using HyDrawLibraryManager_Utility;
 using Microsoft.Office.Interop.Access;
 using Microsoft.Office.Interop.Access.Dao;

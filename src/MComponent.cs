@@ -254,7 +254,7 @@ namespace FenroVel
             }
             if (path.Contains("://"))
             {
-                string[] strParts = path.Split("://");
+                string[] strParts = path.Split(new[] { "://" }, StringSplitOptions.None);
                 if (((strParts[0].ToUpper(oCultureInfo) ?? "") != ("http".ToUpper(oCultureInfo) ?? "")) & ((strParts[0].ToUpper(oCultureInfo) ?? "") != ("https".ToUpper(oCultureInfo) ?? "")))
                 {
                     path = "http" + path.Substring(strParts[0].Length);

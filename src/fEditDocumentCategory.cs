@@ -7,7 +7,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 namespace FenroVel;
 
-[DesignerGenerated]
 internal partial class fEditDocumentCategory : Form
 {
     private ComponentData? dataComponentData;
