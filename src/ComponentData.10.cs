@@ -11,7 +11,7 @@ namespace FenroVel
 {
 	public partial class ComponentData : IDisposable
 	{
-		public string InsertModelProperty(string DataType, int UnitCategoryID, bool CreateMasterValueTable, string Name = "")
+		public string InsertModelProperty(string DataType, int UnitCategoryID = 0, bool CreateMasterValueTable = false, string Name = "")
 		{
 			string strStatement;
 			int iLastID = GetLastModelPropertyIDUsed() + 1;

@@ -368,7 +368,7 @@ namespace FenroVel
         /// </summary>
         /// <param name="ApplicationId"></param>
         /// <returns></returns>
-        public DataTable GetAllComponentType(int ApplicationId, bool HasSymbol)
+        public DataTable GetAllComponentType(int ApplicationId, bool HasSymbol = true)
         {
             // HasSymbol is written as the database's own boolean literal, so the same query runs
             // on Access and SQL Server.

@@ -385,7 +385,7 @@ namespace FenroVel
         /// Lists models of one application using comma joins, so the part number table is added to
         /// both the FROM list and the join conditions only when a part number is given.
         /// </summary>
-        public DataTable GetModelList(int ApplicationID, int compTypeId, string manufacturer, string modelCode, bool ModelsWithSymbols, bool IsSubSystem, string ModelFamily = "", string PartNumber = "")
+        public DataTable GetModelList(int ApplicationID, int compTypeId, string manufacturer, string modelCode, bool ModelsWithSymbols = true, bool IsSubSystem = false, string ModelFamily = "", string PartNumber = "")
         {
             string strQuery = "Select Components.ModelCodeID,ModelCode,BaseModel, Description, Manufacturer";
             if (!string.IsNullOrEmpty(PartNumber))
@@ -741,7 +741,7 @@ namespace FenroVel
     /// <summary>
     /// This function is applicable for desktop only.
     /// </summary>
-    public DataTable GetComponentTypesWithSymbol(int applicationID, bool IsSubSystem)
+    public DataTable GetComponentTypesWithSymbol(int applicationID, bool IsSubSystem = false)
     {
         // Any nonzero HasSymbol counts as having a symbol.
         string strQuery = "Select ComponentTypeID,ComponentType,HasSymbol From ComponentTypes Where HasSymbol <> 0  and IsSubsystems = " + MComponent.GetBooleanValue(IsSubSystem).ToString() + " and ApplicationID = " + applicationID.ToString() + " order by ComponentType";

@@ -736,7 +736,7 @@ public partial class ComponentData : IDisposable
                     var propertyRows = propandpropdatatype.Select("InternalName='" + PropertyInternalName + "'");
                     if (propertyRows.Length is not (0))
                     {
-                        if (!UpdatePropertyValueNew(propertyRows, PropertyInternalName, modelCodeID.ToString(),
+                        if (!UpdatePropertyValueNew(propertyRows, PropertyInternalName, modelCodeID,
                                 oCompPropSpec.Value, oCompPropSpec))
                         {
                             return false;
@@ -744,7 +744,7 @@ public partial class ComponentData : IDisposable
                     }
                     else
                     {
-                        UpdatePropertyValue(PropertyInternalName, modelCodeID.ToString(), oCompPropSpec.Value);
+                        UpdatePropertyValue(PropertyInternalName, modelCodeID, oCompPropSpec.Value);
                     }
                 }
             }

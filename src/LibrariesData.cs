@@ -100,7 +100,7 @@ namespace FenroVel
         /// failure path returns early with oConn possibly unopened and mvarHyDrawGenData left null,
         /// so the methods that use either can throw afterwards.
         /// </summary>
-        public LibrariesData(string libraryDataPath, string DataFolder, object HydrawUtility = null, short showMsg = 0)
+        public LibrariesData(string libraryDataPath, string DataFolder = "", object HydrawUtility = null, short showMsg = 0)
         {
 
             oResManager = new ResManager();
