@@ -9,7 +9,6 @@ using Microsoft.VisualBasic.CompilerServices;
 using System.Linq;
 using System.Linq.Expressions;
 using HyDrawSystem;
-using HyDrawSystem.Interface;
 namespace FenroVel
 {
     public partial class ComponentData : IDisposable

@@ -8,11 +8,9 @@ using ClosedXML.Excel;
 using ClosedXML.Excel.Drawings;
 using DocumentFormat.OpenXml;
 using HyDrawControls;
-using HyDrawSystem.Shapes;
 using HyDrawSystem.Utilities.Modules;
 using Microsoft.VisualBasic.CompilerServices;
 using VestLocalization;
-using HyDrawSystem.IONames;
 
 namespace FenroVel
 {

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using VestLocalization;
 using HyDrawSystem;
-using HyDrawSystem.Licence;
-using HyDrawSystem.Resource;
 using HyDrawSystem.Utilities;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

@@ -8,7 +8,6 @@ using VestLocalization;
 using FenroVel;
 using HyDrawSystem;
 using HyDrawSystem.Utilities;
-using HyDrawSystem.Utilities.Common;
 
 
 

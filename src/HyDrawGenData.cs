@@ -1,4 +1,3 @@
-using HyDrawLibraryManager_AddGeometry;
 using HyDrawSystem.Utilities;
 using HyDrawLibraryManager_Utility;
 using Microsoft.Office.Interop.Access;

@@ -8,7 +8,6 @@ namespace FenroVel
     using Microsoft.CSharp.RuntimeBinder;
     using HyDrawLibraryManager_Utility;
     using Microsoft.Win32;
-    using HyDrawLibraryManager_AddGeometry;   
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using System.Data.OleDb;

@@ -87,7 +87,7 @@ namespace FenroVel
         /// </summary>
         public static string AddQuotes(string oStr)
         {
-            return ("'" + oStr + "'");
+            return ("'" + oStr?.Replace("'", "''") + "'");
         }
 
         public static bool isItemPresntInList(ListBox.ObjectCollection ListBosxItems, string ItemVal)

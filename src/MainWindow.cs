@@ -16,6 +16,11 @@ namespace FenroVel
 			Height = 500;
 			MainMenuStrip = menu;
 			Controls.Add(menu);
+			AddScreen("Components", "Model Properties", () => new ComponentModelProperties());
+			AddScreen("Components", "Units", () => new FDefineUnit());
+			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
+			AddScreen("Connection Lines", "Connection Design Properties", () => new fConnectionDesignProperties());
+			AddScreen("External Ports", "Port Design Properties", () => new fPortDesignProperties());
 		}
 
 		/// <summary>Adds an item under the named top menu; clicking it opens the screen that <paramref name="open"/> makes.</summary>

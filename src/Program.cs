@@ -8,15 +8,19 @@ namespace FenroVel
 	static class Program
 	{
 		/// <summary>
-		/// Gives every screen the shared resource manager (each constructor translates its captions
-		/// through it) and runs the main window.
+		/// Makes the default library if it is not there yet, gives every screen the shared resource
+		/// manager (each constructor translates its captions through it), reads the library list of
+		/// the chosen library and runs the main window.
 		/// </summary>
 		[STAThread]
 		static void Main()
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			DefaultLibrary.MakeIfMissing();
 			SetResourceManagers(new ResManager());
+			MComponent.GetUtility();
+			MComponent.myLibrary = new CLibraryList();
 			Application.Run(new MainWindow());
 		}
 

@@ -5,8 +5,6 @@ using VBStrings = Microsoft.VisualBasic.Strings;
 using Microsoft.VisualBasic.CompilerServices;
 using VestLocalization;
 using HyDrawLibraryManager;
-using HyDrawSystem.DataStoreManager;
-using HyDrawSystem.Model;
 using HyDrawSystem.Utilities;
 namespace FenroVel
 {

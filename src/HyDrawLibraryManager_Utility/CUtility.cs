@@ -9,9 +9,8 @@ namespace HyDrawLibraryManager_Utility
 	/// The library settings: where the library's folders are and which back end holds the data.
 	/// They are kept as Name=Value lines in Settings.txt in the user's settings folder
 	/// (LocalSettingsPath). Each instance reads the file when it is made, so it sees what was last
-	/// saved. With no file yet, the folders are those of the default library that comes with the
-	/// program (the Library folder beside it). SQLUserName and SQLPassword hold what the callers
-	/// give, which is already encrypted.
+	/// saved. With no file yet, the folders are those of the default library (DefaultLibrary.Folder).
+	/// SQLUserName and SQLPassword hold what the callers give, which is already encrypted.
 	/// </summary>
 	public class CUtility
 	{
@@ -41,7 +40,7 @@ namespace HyDrawLibraryManager_Utility
 
 		public CUtility()
 		{
-			string library = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Library");
+			string library = FenroVel.DefaultLibrary.Folder;
 			DataPath = Path.Combine(library, "Data");
 			SymbolLibraryPath = Path.Combine(library, "Symbol Library");
 			SubSystemDataPath = Path.Combine(library, "SubSystems");

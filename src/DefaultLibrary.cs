@@ -1,0 +1,119 @@
+using System;
+using System.Data.OleDb;
+using System.IO;
+using System.Text;
+using HyDrawLibraryManager_Utility;
+
+namespace FenroVel
+{
+	/// <summary>
+	/// Makes a library from the schema that ships with the program (the Schema folder beside it):
+	/// the Access files of a library folder, or the catalogs of a SQL Server library.
+	/// </summary>
+	public static class DefaultLibrary
+	{
+		/// <summary>The menu database of the "Miscellaneous Symbols" library, as its LibraryDetails row names it.</summary>
+		public const string SymbolMenuDatabase = "MiscellaneousSymbols.mdb";
+		/// <summary>The catalog of a SQL Server library made at start, and the parent catalog new menu catalogs are copied from.</summary>
+		public const string SqlCatalog = "HyDrawLibrary";
+		public const string SqlParentCatalog = "HydraulicGenericData";
+
+		/// <summary>The default library: the Library folder beside the program.</summary>
+		public static string Folder => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Library");
+
+		/// <summary>The SQL Server whose catalogs are made at start.</summary>
+		public const string SqlServer = "localhost";
+
+		/// <summary>Makes the default library, and its catalogs on the SQL Server, when they are not there yet.</summary>
+		public static void MakeIfMissing()
+		{
+			if (!File.Exists(Path.Combine(Folder, "Data", "HyDrawData.mdb")))
+				Make(Folder);
+			MakeSqlCatalogs(SqlServer, string.Empty, string.Empty);
+		}
+
+		/// <summary>Makes an Access library in <paramref name="root"/>: Data, Symbol Library and SubSystems with their databases.</summary>
+		public static void Make(string root)
+		{
+			string data = Path.Combine(root, "Data");
+			string symbols = Path.Combine(root, "Symbol Library", "Miscellaneous Symbols");
+			string subSystems = Path.Combine(root, "SubSystems");
+			Directory.CreateDirectory(Path.Combine(symbols, "Symbols"));
+			Directory.CreateDirectory(Path.Combine(subSystems, "Symbols", "GIF"));
+			MakeAccessDatabase(Path.Combine(data, "HyDrawData.mdb"), "HyDrawData.sql");
+			MakeAccessDatabase(Path.Combine(data, "ComponentData.mdb"), "ComponentData.sql");
+			MakeAccessDatabase(Path.Combine(symbols, "MenuData", SymbolMenuDatabase), "MenuData.sql");
+			MakeAccessDatabase(Path.Combine(subSystems, "MenuData", "SubsystemData.mdb"), "SubsystemData.sql");
+		}
+
+		/// <summary>
+		/// Makes the catalogs of a SQL Server library on <paramref name="server"/>: the library
+		/// (general and component data in one), its symbol and sub-system menus, and the parent menu catalog.
+		/// </summary>
+		public static void MakeSqlCatalogs(string server, string user, string password)
+		{
+			string master = SqlConnectionString(server, "master", user, password);
+			MakeSqlCatalog(master, SqlConnectionString(server, SqlCatalog, user, password), SqlCatalog, "HyDrawData.sql", "ComponentData.sql");
+			foreach (string catalog in new[] { Path.GetFileNameWithoutExtension(SymbolMenuDatabase), SqlParentCatalog })
+				MakeSqlCatalog(master, SqlConnectionString(server, catalog, user, password), catalog, "MenuData.sql");
+			MakeSqlCatalog(master, SqlConnectionString(server, "SubsystemData", user, password), "SubsystemData", "SubsystemData.sql");
+		}
+
+		private static string SqlConnectionString(string server, string catalog, string user, string password)
+		{
+			var builder = new OleDbConnectionStringBuilder();
+			builder.Provider = new CUtility().SQLProvider;
+			builder.DataSource = server;
+			builder["Initial Catalog"] = catalog;
+			builder["User ID"] = user;
+			builder["Password"] = password;
+			return builder.ConnectionString;
+		}
+
+		private static void MakeSqlCatalog(string master, string connectionString, string catalog, params string[] scripts)
+		{
+			using (var conn = new OleDbConnection(master))
+			{
+				conn.Open();
+				var exists = new OleDbCommand("SELECT count(*) FROM sys.databases WHERE name = ?", conn);
+				exists.Parameters.AddWithValue("?", catalog);
+				if (Convert.ToInt32(exists.ExecuteScalar()) > 0)
+					return;
+				new OleDbCommand("CREATE DATABASE [" + catalog + "]", conn).ExecuteNonQuery();
+			}
+			foreach (string script in scripts)
+				RunScript(connectionString, script);
+		}
+
+		private static void MakeAccessDatabase(string path, string script)
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(path));
+			// An empty file is an empty database to the engine.
+			File.WriteAllBytes(path, new byte[0]);
+			RunScript("Provider=" + new CUtility().AccessProvider + ";Data Source=" + path, script);
+		}
+
+		/// <summary>Runs a schema script: statements end with ';' at the end of a line, '--' lines are comments.</summary>
+		private static void RunScript(string connectionString, string script)
+		{
+			using (var conn = new OleDbConnection(connectionString))
+			{
+				conn.Open();
+				OleDbTransaction transaction = conn.BeginTransaction();
+				var statement = new StringBuilder();
+				foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", script)))
+				{
+					if (line.TrimStart().StartsWith("--"))
+						continue;
+					statement.AppendLine(line);
+					if (line.TrimEnd().EndsWith(";"))
+					{
+						new OleDbCommand(statement.ToString().TrimEnd().TrimEnd(';'), conn, transaction).ExecuteNonQuery();
+						statement.Clear();
+					}
+				}
+				transaction.Commit();
+			}
+		}
+	}
+}
