@@ -9,7 +9,7 @@ namespace HyDrawSystem
 	/// The accessories of a model, in order. In a PropertyGrid each accessory is one row whose
 	/// value is the Accessory, captioned with its model code.
 	/// </summary>
-	public class Accessories : IEnumerable<Accessory>, ICustomTypeDescriptor
+	public class Accessories : GridRowList, IEnumerable<Accessory>
 	{
 		private readonly List<Accessory> mvarItems = new List<Accessory>();
 
@@ -67,7 +67,7 @@ namespace HyDrawSystem
 			return GetEnumerator();
 		}
 
-		private PropertyDescriptorCollection GetRowDescriptors()
+		internal override PropertyDescriptorCollection GetRowDescriptors()
 		{
 			var rows = new PropertyDescriptor[mvarItems.Count];
 			for (int i = 0; i < mvarItems.Count; i++)
@@ -80,69 +80,5 @@ namespace HyDrawSystem
 			}
 			return new PropertyDescriptorCollection(rows);
 		}
-
-		#region ICustomTypeDescriptor
-
-		AttributeCollection ICustomTypeDescriptor.GetAttributes()
-		{
-			return TypeDescriptor.GetAttributes(this, true);
-		}
-
-		string ICustomTypeDescriptor.GetClassName()
-		{
-			return TypeDescriptor.GetClassName(this, true);
-		}
-
-		string ICustomTypeDescriptor.GetComponentName()
-		{
-			return TypeDescriptor.GetComponentName(this, true);
-		}
-
-		TypeConverter ICustomTypeDescriptor.GetConverter()
-		{
-			return TypeDescriptor.GetConverter(this, true);
-		}
-
-		EventDescriptor ICustomTypeDescriptor.GetDefaultEvent()
-		{
-			return null;
-		}
-
-		PropertyDescriptor ICustomTypeDescriptor.GetDefaultProperty()
-		{
-			return null;
-		}
-
-		object ICustomTypeDescriptor.GetEditor(Type editorBaseType)
-		{
-			return TypeDescriptor.GetEditor(this, editorBaseType, true);
-		}
-
-		EventDescriptorCollection ICustomTypeDescriptor.GetEvents()
-		{
-			return TypeDescriptor.GetEvents(this, true);
-		}
-
-		EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes)
-		{
-			return TypeDescriptor.GetEvents(this, attributes, true);
-		}
-
-		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties()
-		{
-			return GetRowDescriptors();
-		}
-
-		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
-		{
-			return GetRowDescriptors();
-		}
-
-		object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd)
-		{
-			return this;
-		}
-
-		#endregion
 	}
 }

@@ -9,7 +9,7 @@ namespace HyDrawSystem
 	/// The ordered documents or CAD files of a model; the order is saved as the sort order.
 	/// In a PropertyGrid each document is one row whose value is the LinkedDocument.
 	/// </summary>
-	public class LinkedDocuments : IEnumerable<LinkedDocument>, ICustomTypeDescriptor
+	public class LinkedDocuments : GridRowList, IEnumerable<LinkedDocument>
 	{
 		private readonly List<LinkedDocument> mvarItems = new List<LinkedDocument>();
 
@@ -61,7 +61,7 @@ namespace HyDrawSystem
 			return GetEnumerator();
 		}
 
-		private PropertyDescriptorCollection GetRowDescriptors()
+		internal override PropertyDescriptorCollection GetRowDescriptors()
 		{
 			var rows = new PropertyDescriptor[mvarItems.Count];
 			for (int i = 0; i < mvarItems.Count; i++)
@@ -73,69 +73,5 @@ namespace HyDrawSystem
 			}
 			return new PropertyDescriptorCollection(rows);
 		}
-
-		#region ICustomTypeDescriptor
-
-		AttributeCollection ICustomTypeDescriptor.GetAttributes()
-		{
-			return TypeDescriptor.GetAttributes(this, true);
-		}
-
-		string ICustomTypeDescriptor.GetClassName()
-		{
-			return TypeDescriptor.GetClassName(this, true);
-		}
-
-		string ICustomTypeDescriptor.GetComponentName()
-		{
-			return TypeDescriptor.GetComponentName(this, true);
-		}
-
-		TypeConverter ICustomTypeDescriptor.GetConverter()
-		{
-			return TypeDescriptor.GetConverter(this, true);
-		}
-
-		EventDescriptor ICustomTypeDescriptor.GetDefaultEvent()
-		{
-			return null;
-		}
-
-		PropertyDescriptor ICustomTypeDescriptor.GetDefaultProperty()
-		{
-			return null;
-		}
-
-		object ICustomTypeDescriptor.GetEditor(Type editorBaseType)
-		{
-			return TypeDescriptor.GetEditor(this, editorBaseType, true);
-		}
-
-		EventDescriptorCollection ICustomTypeDescriptor.GetEvents()
-		{
-			return TypeDescriptor.GetEvents(this, true);
-		}
-
-		EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes)
-		{
-			return TypeDescriptor.GetEvents(this, attributes, true);
-		}
-
-		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties()
-		{
-			return GetRowDescriptors();
-		}
-
-		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
-		{
-			return GetRowDescriptors();
-		}
-
-		object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd)
-		{
-			return this;
-		}
-
-		#endregion
 	}
 }

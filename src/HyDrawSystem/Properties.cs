@@ -11,7 +11,7 @@ namespace HyDrawSystem
 	/// A spec may be in several sets at once; each raises PropertyValueChanged when its Value
 	/// changes, from the grid or from code.
 	/// </summary>
-	public class Properties : IEnumerable<PropertySpec>, ICustomTypeDescriptor
+	public class Properties : GridRowList, IEnumerable<PropertySpec>
 	{
 		public delegate void PropertyEditValueFromMasterListInvokedEventHandler(object sender, PropertyValueChangedEventArgs e);
 		public delegate void PropertyValueChangedEventHandler(object sender, PropertyValueChangedEventArgs e);
@@ -107,7 +107,7 @@ namespace HyDrawSystem
 		}
 
 		/// <summary>One grid row for each visible spec, in order, for a grid that shows this set or a parent row.</summary>
-		internal PropertyDescriptorCollection GetRowDescriptors()
+		internal override PropertyDescriptorCollection GetRowDescriptors()
 		{
 			var rows = new List<PropertyDescriptor>();
 			foreach (PropertySpec spec in mvarItems)
@@ -129,69 +129,5 @@ namespace HyDrawSystem
 		{
 			PropertyValueChanged?.Invoke(this, new PropertyValueChangedEventArgs((PropertySpec)sender));
 		}
-
-		#region ICustomTypeDescriptor
-
-		AttributeCollection ICustomTypeDescriptor.GetAttributes()
-		{
-			return TypeDescriptor.GetAttributes(this, true);
-		}
-
-		string ICustomTypeDescriptor.GetClassName()
-		{
-			return TypeDescriptor.GetClassName(this, true);
-		}
-
-		string ICustomTypeDescriptor.GetComponentName()
-		{
-			return TypeDescriptor.GetComponentName(this, true);
-		}
-
-		TypeConverter ICustomTypeDescriptor.GetConverter()
-		{
-			return TypeDescriptor.GetConverter(this, true);
-		}
-
-		EventDescriptor ICustomTypeDescriptor.GetDefaultEvent()
-		{
-			return null;
-		}
-
-		PropertyDescriptor ICustomTypeDescriptor.GetDefaultProperty()
-		{
-			return null;
-		}
-
-		object ICustomTypeDescriptor.GetEditor(Type editorBaseType)
-		{
-			return TypeDescriptor.GetEditor(this, editorBaseType, true);
-		}
-
-		EventDescriptorCollection ICustomTypeDescriptor.GetEvents()
-		{
-			return TypeDescriptor.GetEvents(this, true);
-		}
-
-		EventDescriptorCollection ICustomTypeDescriptor.GetEvents(Attribute[] attributes)
-		{
-			return TypeDescriptor.GetEvents(this, attributes, true);
-		}
-
-		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties()
-		{
-			return GetRowDescriptors();
-		}
-
-		PropertyDescriptorCollection ICustomTypeDescriptor.GetProperties(Attribute[] attributes)
-		{
-			return GetRowDescriptors();
-		}
-
-		object ICustomTypeDescriptor.GetPropertyOwner(PropertyDescriptor pd)
-		{
-			return this;
-		}
-
-		#endregion
 	}
 }
