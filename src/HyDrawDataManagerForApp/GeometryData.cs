@@ -135,6 +135,32 @@ namespace HyDrawDataManagerForApp
 				+ " Order By ComponentCADFiles.CompID, ComponentCADFiles.SortOrder");
 		}
 
+		/// <summary>The CAD-file register by file name: file ID, file name, description, folder, root path, web flag.</summary>
+		public DataTable GetCADFiles()
+		{
+			return Fill("Select CADFileID, FileName, Description, FolderName, FolderPath, isWebFolder From CADFiles, CADFileFolders"
+				+ " Where CADFiles.FolderID = CADFileFolders.FolderID Order By FileName");
+		}
+
+		/// <summary>
+		/// Registers a file of a LAN folder: its root is added to CADFileFolders when new, and the file
+		/// (name, description, folder below the root) to CADFiles unless that root already holds it there.
+		/// </summary>
+		public bool AddCADFile(string fileName, string description, string folderName, string rootPath)
+		{
+			DataTable root = Fill("Select FolderID From CADFileFolders Where FolderPath = ?", rootPath);
+			if (root.Rows.Count == 0)
+			{
+				if (!Execute("Insert Into CADFileFolders (FolderPath, isWebFolder) Values (?, " + MComponent.GetBooleanValue(false) + ")", rootPath))
+					return false;
+				root = Fill("Select FolderID From CADFileFolders Where FolderPath = ?", rootPath);
+			}
+			int folderID = Conversions.ToInteger(root.Rows[0][0]);
+			if (Fill("Select CADFileID From CADFiles Where FileName = ? And FolderName = ? And FolderID = ?", fileName, folderName, folderID).Rows.Count > 0)
+				return true;
+			return Execute("Insert Into CADFiles (FileName, Description, FolderName, FolderID) Values (?, ?, ?, ?)", fileName, description, folderName, folderID);
+		}
+
 		/// <summary>
 		/// Gives a link table of an older library its sort order (0 for the links it holds) and a
 		/// numbered ID, in one transaction; a library that has them is left as it is.
