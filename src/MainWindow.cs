@@ -20,6 +20,7 @@ namespace FenroVel
 			AddScreen("Components", "Units", () => new FDefineUnit());
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
 			AddScreen("Connection Lines", "Connection Design Properties", () => new fConnectionDesignProperties());
+			AddScreen("External Ports", "External Ports", () => new fManageExternalPorts());
 			AddScreen("External Ports", "Port Design Properties", () => new fPortDesignProperties());
 		}
 

@@ -393,6 +393,7 @@ INSERT INTO PortProperty (PropertyID, InternalName, DisplayName, PropertyDataTyp
 INSERT INTO PortProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, MandatoryItem, SortKey) VALUES (9, 'NominalID', 'Nominal ID', 2, 29, False, True, 8);
 INSERT INTO PortProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, MandatoryItem, SortKey) VALUES (10, 'WithOring', 'With O-ring', 4, 0, False, True, 9);
 INSERT INTO PortProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, MandatoryItem, SortKey) VALUES (11, 'WithThroughBoltHoles', 'With Through Bolt Holes', 4, 0, False, True, 10);
+-- AllowEdit is read by fPortDesignProperties.cs:346; the inserts leave it out, so a property the user adds stays editable.
 CREATE TABLE PortDesignProperty (
     PropertyID COUNTER CONSTRAINT PrimaryKey PRIMARY KEY,
     InternalName TEXT(100),
@@ -400,6 +401,7 @@ CREATE TABLE PortDesignProperty (
     PropertyDataType LONG,
     UnitCategory LONG,
     DisplayProperty YESNO,
+    AllowEdit YESNO DEFAULT True,
     MandatoryItem YESNO,
     SortKey LONG
 );
