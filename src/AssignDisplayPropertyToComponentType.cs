@@ -130,8 +130,8 @@ namespace FenroVel
 		
 		
 		/// <summary>
-		/// Only states that differ from the database are written; butOK's DialogResult then closes
-		/// the form.
+		/// Only states that differ from the database are written; the DialogResult set last then
+		/// closes the form (Mono closes it, and disposes the data, as soon as it is set).
 		/// </summary>
 		private void butOK_Click(System.Object sender, System.EventArgs e)
 		{
@@ -152,6 +152,7 @@ namespace FenroVel
 					mvarCompData.AddComponentDisplayProperty(mvarToLinkPropID, compTypeID, true);
 				}
 			}
+			DialogResult = DialogResult.OK;
 		}
 		
 		private void cmbApplication_SelectedIndexChanged(System.Object sender, System.EventArgs e)
@@ -275,7 +276,6 @@ namespace FenroVel
 			// butOK
 			//
 			resources.ApplyResources(butOK, "butOK");
-			butOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			butOK.Name = "butOK";
 			butOK.UseVisualStyleBackColor = true;
 			butOK.Click += new System.EventHandler(butOK_Click);

@@ -181,6 +181,7 @@ namespace FenroVel
                         mvarCompData.InsertDesignPropertyLinktoComponentType(compTypeID, mvarToLinkPropID, selectedPrpID);
                 }
             }
+            DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
         private int mvarApplicationID = 1;
@@ -268,7 +269,7 @@ namespace FenroVel
                 rbBelowSelProp.Enabled = false;
         }
 
-        public AssignPropertyToComponentType(bool isDesignProperty, int ToLinkPropID, bool IsSubSystem, bool isAccessory)
+        public AssignPropertyToComponentType(bool isDesignProperty, int ToLinkPropID, bool IsSubSystem, bool isAccessory = true)
         {
             InitializeComponent();
             mvarIsDesignProperty = isDesignProperty;
@@ -353,7 +354,6 @@ namespace FenroVel
             // butOK
             // 
             butOK.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
-            butOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             butOK.Font = new System.Drawing.Font("Segoe UI", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             butOK.Location = new System.Drawing.Point(534, 488);
             butOK.Name = "butOK";

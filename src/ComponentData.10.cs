@@ -189,7 +189,7 @@ namespace FenroVel
 			}
 		}
 
-		public string InsertDesignProperty(string DataType, int UnitCategoryID)
+		public string InsertDesignProperty(string DataType, int UnitCategoryID = 0)
 		{
 			string strStatement;
 			int iLastID = GetLastDesignPropertyIDUsed() + 1;

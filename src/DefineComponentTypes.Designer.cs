@@ -103,7 +103,7 @@ public partial class DefineComponentTypes : global::System.Windows.Forms.Form
             // ImageList1
             // 
             this.ImageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.ImageList1.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject("ImageList1.ImageStream");
+            this.ImageList1.Images.AddRange(new System.Drawing.Image[] { My.Resources.Resources.Expand, My.Resources.Resources.collapse_16 });
             this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageList1.Images.SetKeyName(0, "Expand1.bmp");
             this.ImageList1.Images.SetKeyName(1, "Collapse1.bmp");

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using HyDrawControls;
-using HyDrawLibraryManager_AddGeometry;
 using HyDrawSystem;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

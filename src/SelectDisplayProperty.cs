@@ -83,7 +83,7 @@ namespace FenroVel
 		private void butAddnewModelProp_Click(object sender, System.EventArgs e)
 		{
 			DisplayProperties.SetResourceManager(resManager);
-			DisplayProperties frm = new DisplayProperties(EnumItemType.Model, isAdd: true);
+			DisplayProperties frm = new DisplayProperties(EnumItemType.Model, ShowAsDialog: true);
 			frm.ShowDialog();
 			// Refills the list so a newly created format shows up and the existing ticks are
 			// restored.
