@@ -259,7 +259,7 @@ namespace FenroVel
             // ImageList1
             // 
             ImageList1.ColorDepth = ColorDepth.Depth32Bit;
-            ImageList1.ImageStream = (ImageListStreamer)resources.GetObject("ImageList1.ImageStream");
+            ImageList1.Images.AddRange(new Image[] { My.Resources.Resources.Expand, My.Resources.Resources.collapse_16 });
             ImageList1.TransparentColor = Color.Transparent;
             ImageList1.Images.SetKeyName(0, "ExpandN.ico");
             ImageList1.Images.SetKeyName(1, "ColapseN.ico");

@@ -1277,7 +1277,7 @@ namespace FenroVel
             // ImageList1
             // 
             this.ImageList1.ColorDepth = ColorDepth.Depth32Bit;
-            this.ImageList1.ImageStream = (ImageListStreamer)resources.GetObject("ImageList1.ImageStream");
+            this.ImageList1.Images.AddRange(new Image[] { My.Resources.Resources.Expand, My.Resources.Resources.collapse_16 });
             this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.ImageList1.Images.SetKeyName(0, "ExpandN.ico");
             this.ImageList1.Images.SetKeyName(1, "ColapseN.ico");

@@ -31,7 +31,10 @@ namespace FenroVel
 			AddScreen("Sub-systems", "Sub-system Design Properties", () => new ComponentDesignProperties(false, true));
 			AddScreen("Sub-systems", "Sub-system Display Formats", () => new DisplayProperties(HyDrawSystem.Utilities.EnumItemType.Component_Type, false, true));
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
+			AddScreen("Connection Lines", "Connection Line Types", () => new DefineConnectionLines());
+			AddScreen("Connection Lines", "Line Type Properties", () => new DefineConnectionTypes());
 			AddScreen("Connection Lines", "Connection Design Properties", () => new fConnectionDesignProperties());
+			AddScreen("Connection Lines", "Pipes, Tubes and Hoses", () => new fManageConnectionLines());
 			AddScreen("External Ports", "External Ports", () => new fManageExternalPorts());
 			AddScreen("External Ports", "Port Design Properties", () => new fPortDesignProperties());
 		}

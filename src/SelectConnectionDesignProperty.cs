@@ -91,8 +91,8 @@ namespace FenroVel
 		{
 			// The child dialog gets this dialog's resource manager first, so it can translate its
 			// own captions.
-			fConnectionDesignProperties.SetResourceManager(resManager);
-			fConnectionDesignProperties fConnectionDesignProperties = new fConnectionDesignProperties(isShowGeneralOnly: true);
+			FenroVel.fConnectionDesignProperties.SetResourceManager(resManager);
+			fConnectionDesignProperties fConnectionDesignProperties = new fConnectionDesignProperties(ShowAsDialog: true);
 			fConnectionDesignProperties.ShowDialog();
 			// The list is filled again after the child dialog closes so that newly added
 			// properties show. Ticks are taken from SelectedProperties again, not from the

@@ -33,7 +33,7 @@ namespace FenroVel
 			SuspendLayout();
 			butAddnewModelProp.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			butAddnewModelProp.FlatStyle = FlatStyle.Popup;
-			butAddnewModelProp.Location = new Point(225, 350);
+			butAddnewModelProp.Location = new Point(225, 314);
 			butAddnewModelProp.Name = "butAddnewModelProp";
 			butAddnewModelProp.Size = new Size(67, 25);
 			butAddnewModelProp.TabIndex = 0;
@@ -52,7 +52,7 @@ namespace FenroVel
 			CheckedListBoxProperties.FormattingEnabled = true;
 			CheckedListBoxProperties.Location = new Point(8, 19);
 			CheckedListBoxProperties.Name = "CheckedListBoxProperties";
-			CheckedListBoxProperties.Size = new Size(283, 319);
+			CheckedListBoxProperties.Size = new Size(283, 289);
 			CheckedListBoxProperties.Sorted = true;
 			CheckedListBoxProperties.TabIndex = 7;
 			butOK.Anchor = AnchorStyles.Bottom;

@@ -95,7 +95,7 @@ namespace FenroVel
 		{
 			// The list is filled again once this dialog closes, so formats added there appear
 			// here. Ticks come back only from the passed-in collection.
-			DisplayProperties displayProperties = new DisplayProperties(EnumItemType.Connection, Locked: false, isModelConnection: false);
+			DisplayProperties displayProperties = new DisplayProperties(EnumItemType.Connection, ShowAsDialog: true);
 			displayProperties.ShowDialog();
 			PopulateList();
 		}

@@ -282,6 +282,7 @@ INSERT INTO ConnectionType (ConnectionTypeID, ConnectionType, Layer, Color, Line
 INSERT INTO ConnectionType (ConnectionTypeID, ConnectionType, Layer, Color, LinePattern, LineWeight, ApplicationID, AllowEdit, InternalName) VALUES (11, 'Working', 'ISO_LIN_WOR', 'BYLAYER', 'BYLAYER', 0.008, 1, False, 'Working');
 -- Model properties of connection lines. After the CAD2018 upgrade only Material, NominalSize and RatedPressure
 -- are mandatory (HyDrawGenData.cs:2156-2161, which needs exactly those three rows).
+-- AllowEdit is read by fConnectionModelProperties and fConnectionDesignProperties.cs:428; the inserts of a new property leave it out, so a property the user adds stays editable.
 CREATE TABLE ConnectionProperty (
     PropertyID COUNTER CONSTRAINT PrimaryKey PRIMARY KEY,
     InternalName TEXT(100),
@@ -289,7 +290,7 @@ CREATE TABLE ConnectionProperty (
     PropertyDataType LONG,
     UnitCategory LONG,
     DisplayProperty YESNO,
-    AllowEdit YESNO,
+    AllowEdit YESNO DEFAULT True,
     MandatoryItem YESNO
 );
 INSERT INTO ConnectionProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, AllowEdit, MandatoryItem) VALUES (1, 'Material', 'Material', 1, 0, False, False, True);
@@ -305,11 +306,12 @@ CREATE TABLE ConnectionDesignProperty (
     PropertyDataType LONG,
     UnitCategory LONG,
     DisplayProperty YESNO,
+    AllowEdit YESNO DEFAULT True,
     MandatoryItem YESNO
 );
-INSERT INTO ConnectionDesignProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, MandatoryItem) VALUES (1, 'DesignFlow', 'Design Flow', 2, 2, False, True);
-INSERT INTO ConnectionDesignProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, MandatoryItem) VALUES (2, 'DesignPressure', 'Design Pressure', 2, 1, False, True);
-INSERT INTO ConnectionDesignProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, MandatoryItem) VALUES (3, 'DesignLineSize', 'Design Line Size', 2, 29, True, True);
+INSERT INTO ConnectionDesignProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, AllowEdit, MandatoryItem) VALUES (1, 'DesignFlow', 'Design Flow', 2, 2, False, False, True);
+INSERT INTO ConnectionDesignProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, AllowEdit, MandatoryItem) VALUES (2, 'DesignPressure', 'Design Pressure', 2, 1, False, False, True);
+INSERT INTO ConnectionDesignProperty (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, DisplayProperty, AllowEdit, MandatoryItem) VALUES (3, 'DesignLineSize', 'Design Line Size', 2, 29, True, False, True);
 CREATE TABLE LinkConnectionProperty (
     ConnectionTypeId LONG,
     PropertyID LONG,
