@@ -779,6 +779,7 @@ namespace FenroVel
         {
             string sql;
 
+            string rawValue = oValue;
             oValue = oValue.Replace("'", "''");
             if (oValue.Length > maxValue & !((datatype == 2) | (datatype == 4)))
             {
@@ -800,7 +801,7 @@ namespace FenroVel
             }
             else if ((PropertyInternalName.ToUpper() ?? "") == "MANUFACTURER")
             {
-                CompatID = GetMasterPropertyID("Manufacturer", "Manufacturer", oValue, "", 0, 0);
+                CompatID = GetMasterPropertyID("Manufacturer", "Manufacturer", rawValue, "", 0, 0);
                 sql = "ManufacturerID =" + Conversions.ToString(CompatID);
             }
             else
@@ -838,6 +839,7 @@ namespace FenroVel
         {
             string sql;
             int ID;
+            string rawValue = oValue;
             oValue = oValue?.Replace("'", "''");
             if ((PropertyInternalName.ToUpper() ?? "") == "MODELCODE")
             {
@@ -852,7 +854,7 @@ namespace FenroVel
             }
             else if ((PropertyInternalName.ToUpper() ?? "") == "MANUFACTURER")
             {
-                ID = GetMasterPropertyID("Manufacturer", "Manufacturer", oValue, "", 0, 0);
+                ID = GetMasterPropertyID("Manufacturer", "Manufacturer", rawValue, "", 0, 0);
                 sql = "Update Components Set ManufacturerID =" + Conversions.ToString(ID) + " Where ModelCodeID=" + modelCodeID;
             }
             else
