@@ -411,7 +411,7 @@ namespace System.Data.OleDb.StandIn
         }
 
         /// <summary>One column definition. Text compares ignoring case and TEXT(n) is held to n characters, as in Access;
-        /// an Access Yes/No column is never Null (a Null written becomes No); key columns are NOT NULL.</summary>
+        /// a Yes/No column is never Null (a Null written becomes No); key columns are NOT NULL.</summary>
         static string Render(Col c, bool sql, bool pk, bool inKey = false)
         {
             var sb = new StringBuilder(Q(c.Name)).Append(' ');
@@ -419,7 +419,9 @@ namespace System.Data.OleDb.StandIn
             sb.Append(DeclType(c, sql));
             if (c.Kind == Kind.Text || c.Kind == Kind.Memo || c.Kind == Kind.Guid) sb.Append(" COLLATE NOCASE");
             if (c.Kind == Kind.Text) sb.Append(" CHECK(length(").Append(Q(c.Name)).Append(") <= ").Append(c.Len).Append(')');
-            bool yesNo = c.Kind == Kind.Bool && !sql;
+            // An Access Yes/No column (also in a SQL Server library made from the Access schema, where
+            // the migrated bit columns default to 0); a column declared BIT on SQL Server may be Null.
+            bool yesNo = c.Kind == Kind.Bool && !(sql && c.Type.Trim().StartsWith("BIT", System.StringComparison.OrdinalIgnoreCase));
             if (yesNo) sb.Append(" NOT NULL ON CONFLICT REPLACE DEFAULT ").Append(c.Default ?? "0");
             else
             {
