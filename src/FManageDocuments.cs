@@ -1282,7 +1282,7 @@ namespace FenroVel
             OpenFile.FillWeight = 50f;
             OpenFile.HeaderText = "";
             OpenFile.MinimumWidth = 25;
-            OpenFile.Name = "OpenFile";
+            OpenFile.Name = "Openfile";
             OpenFile.ReadOnly = true;
             OpenFile.Text = "...";
             OpenFile.ToolTipText = "OpenFile";

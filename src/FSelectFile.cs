@@ -29,8 +29,8 @@ namespace FenroVel
         private string ostrFileName;
         private string strSelectedSubFolder = string.Empty;
         /// <summary>
-        /// RootFolder should not end in a backslash, because paths are joined and stripped by
-        /// adding a backslash to it.
+        /// RootFolder should not end in a directory separator, because paths are joined and
+        /// stripped by adding the separator to it.
         /// </summary>
         public FSelectFile(string RootFolder, string SubFolder, string filename): base()
         {
@@ -122,9 +122,9 @@ namespace FenroVel
                 trvSubFolder.Nodes.Clear();
                 ScanFolderForSubFolder(Folder, null);
                 // Tree nodes are keyed by full path, so the starting subfolder is found by joining
-                // it to the root with a backslash. An empty subfolder gives a trailing backslash
-                // that matches no node, so nothing is selected.
-                string Nodename = Folder.FullName + "\\" + SubFolderName;
+                // it to the root with the directory separator. An empty subfolder gives a trailing
+                // separator that matches no node, so nothing is selected.
+                string Nodename = Folder.FullName + Path.DirectorySeparatorChar + SubFolderName;
                 foreach (TreeNode nd in trvSubFolder.Nodes)
                 {
                     // The recursive search sets SelectedNode when it finds a match, so this check
@@ -199,9 +199,9 @@ namespace FenroVel
             }
             else
             {
-                // The text is stripped only when the node path begins with the root plus a
-                // backslash. For root "C:\\Data" and node "C:\\Data\\A\\B" the result is "A\\B".
-                strSelectedSubFolder = Folder.FullName.Replace(strRootFolder + "\\", string.Empty);
+                // The text is stripped only when the node path begins with the root plus the
+                // directory separator. For root "C:\\Data" and node "C:\\Data\\A\\B" the result is "A\\B".
+                strSelectedSubFolder = Folder.FullName.Replace(strRootFolder + Path.DirectorySeparatorChar, string.Empty);
             }
 
             // The search runs with the listbox text as its pattern through every subfolder, and
@@ -210,7 +210,7 @@ namespace FenroVel
             FileInfo[] Files = Folder.GetFiles(strFileName, SearchOption.AllDirectories);
             foreach (FileInfo fl in Files)
             {
-                ostrFileName = fl.FullName.Replace(Folder.FullName + "\\", string.Empty);
+                ostrFileName = fl.FullName.Replace(Folder.FullName + Path.DirectorySeparatorChar, string.Empty);
             }
             this.Close();
         }

@@ -238,7 +238,7 @@ public partial class fAddDocuments : Form
                     }
                     else
                     {
-                        foundfileDirName = foundfileDirName.Replace(string.Concat(TxtPath.Text, @"\"), string.Empty);
+                        foundfileDirName = foundfileDirName.Replace(string.Concat(TxtPath.Text, Path.DirectorySeparatorChar), string.Empty);
                     }
                     if (objComponentData.isDocumentExists(DocName))
                     {
@@ -248,14 +248,14 @@ public partial class fAddDocuments : Form
                         if (showMsgBox == true)
                         {
                             var objCustomMsgBox = new CustomMsgBox(this.Text, DocName + " " + resManager.GetString("AlreadyExistsDoYouWantToOverwrite"), resManager.GetString("DoNotAskAgain"), MsgBoxStyle.YesNo);
-                            msgBoxRslt = objCustomMsgBox.ShowDialog();
+                            msgBoxRslt = (MsgBoxResult)objCustomMsgBox.ShowDialog();
                             showMsgBox = objCustomMsgBox.ShowMsgBox;
                             objCustomMsgBox = null;
                         }
 
                         if (msgBoxRslt == MsgBoxResult.Yes)
                         {
-                            if (objComponentData.UpdateDocument(DocName, DocName, cmbCategory.Text, foundfileDirName, TxtPath.Text, isWebPath: false))
+                            if (objComponentData.UpdateDocument(DocName, DocName, cmbCategory.Text, foundfileDirName, TxtPath.Text, isWebFolder: false))
                             {
                                 isFileAdded = true;
                             }
@@ -312,7 +312,7 @@ public partial class fAddDocuments : Form
         try
         {
             Folder = uri.AbsoluteUri.Replace(uri.PathAndQuery, string.Empty);
-            string[] aryString = uri.PathAndQuery.Split("/");
+            string[] aryString = uri.PathAndQuery.Split('/');
             FileName = aryString[aryString.Length - 1];
             SubFolder = uri.PathAndQuery.Replace(FileName, string.Empty);
         }
@@ -650,8 +650,10 @@ public partial class fAddDocuments : Form
     private void DocumentOnLAN_CheckedChanged(object sender, EventArgs e)
     {
         this.Height = 580;
-        // Collapsing one panel of a SplitContainer shows the other, so only the folder browser is
-        // visible here. The choice is saved and restored by FAddDocs_Load.
+        // Only the folder browser is visible here. The other panel is expanded first, because
+        // Mono's SplitContainer, unlike .NET's, does not expand it when this one collapses. The
+        // choice is saved and restored by FAddDocs_Load.
+        SplitContainerTOP.Panel1Collapsed = false;
         SplitContainerTOP.Panel2Collapsed = true;
         My.MySettingsProperty.Settings.IsWebDocSelected = false;
         My.MySettingsProperty.Settings.Save();
@@ -663,6 +665,7 @@ public partial class fAddDocuments : Form
         this.Height = 250;
         // Only the web address panel is visible in this mode. OK is enabled because the web path
         // is validated on click rather than in advance.
+        SplitContainerTOP.Panel2Collapsed = false;
         SplitContainerTOP.Panel1Collapsed = true;
         My.MySettingsProperty.Settings.IsWebDocSelected = true;
         My.MySettingsProperty.Settings.Save();
@@ -729,7 +732,7 @@ public partial class fAddDocuments : Form
             if (Interaction.MsgBox(fileName + " " + resManager.GetString("AlreadyExistDoYouWantToOverwrite"), MsgBoxStyle.YesNo, this.Text) == MsgBoxResult.Yes)
             {
                 // For web entries the host part is passed as the root and the path as the folder.
-                if (!objComponentData.UpdateDocument(fileName, fileName, cmbWebCategory.Text, subFolder, folder, isWebPath: true))
+                if (!objComponentData.UpdateDocument(fileName, fileName, cmbWebCategory.Text, subFolder, folder, isWebFolder: true))
                 {
                     Interaction.MsgBox(resManager.GetString("ErrorOccurredWhileAddingDocumentDeatils"), MsgBoxStyle.ApplicationModal, this.Text);
                 }
@@ -737,7 +740,7 @@ public partial class fAddDocuments : Form
         }
         else
         {
-            if (!objComponentData.InsertDocuments(fileName, cmbWebCategory.Text, subFolder, folder, isWebPath: true))
+            if (!objComponentData.InsertDocuments(fileName, cmbWebCategory.Text, subFolder, folder, isWebFolder: true))
             {
                 Interaction.MsgBox(resManager.GetString("ErrorOccurredWhileAddingDocumentDeatils"), MsgBoxStyle.ApplicationModal, this.Text);
             }

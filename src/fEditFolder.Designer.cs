@@ -181,7 +181,7 @@ namespace FenroVel
             base.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
             base.AutoScaleMode = AutoScaleMode.Dpi;
             AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            AutoSizeMode = AutoSizeMode.GrowOnly;
             BackColor = System.Drawing.SystemColors.Control;
             base.CancelButton = CmdCancel;
             base.ClientSize = new System.Drawing.Size(379, 317);
