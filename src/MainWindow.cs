@@ -30,6 +30,7 @@ namespace FenroVel
 			AddScreen("Sub-systems", "Sub-system Model Properties", () => new ComponentModelProperties(false, true));
 			AddScreen("Sub-systems", "Sub-system Design Properties", () => new ComponentDesignProperties(false, true));
 			AddScreen("Sub-systems", "Sub-system Display Formats", () => new DisplayProperties(HyDrawSystem.Utilities.EnumItemType.Component_Type, false, true));
+			AddScreen("Documents", "Manage Documents", () => new FManageDocuments());
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
 			AddScreen("Connection Lines", "Connection Design Properties", () => new fConnectionDesignProperties());
 			AddScreen("External Ports", "External Ports", () => new fManageExternalPorts());
