@@ -104,6 +104,7 @@ public partial class AddNewSubSystem : Form
 		Properties prop = mvarSubsystemTypeProp;
 		mvarSelectedSubsystemProps = mvarsubsystemData.GetHyDrawSubSystemProperties(mvarApplication, ref prop, mvarUnitType);
 		mvarSubsystemTypeProp = prop;
+		mvarSubsystemTypeProp.PropertyEditValueFromMasterListInvoked += mvarSubsystemTypeProp_PropertyEditValueFromMasterListInvoked;
 		PropGridModelProperties.SelectedObject = mvarSelectedSubsystemProps;
 		PropGridType.SelectedObject = mvarSubsystemTypeProp;
 	}
@@ -175,7 +176,8 @@ public partial class AddNewSubSystem : Form
 		string missingVal = string.Empty;
 		string NewModelCode = mvarSelectedSubsystemProps.Item("ModelCode").Value;
 		// The checks run in order: category, then a duplicate model code, then required fields;
-		// only the first failure is reported.
+		// only the first failure is reported. With none, the sub-system is saved under its model
+		// code, which also names its drawing.
 		if (mvarsubsystemData.IsModelCodeExist(NewModelCode))
 		{
 			Interaction.MsgBox(resManager.GetString("SubSystemModelCodeAlreadyExists"), MsgBoxStyle.ApplicationModal, Text);
@@ -185,6 +187,10 @@ public partial class AddNewSubSystem : Form
 			// missingVal is filled by ValidateForRequiredData and named in the message, as in
 			// "Enter" plus the field name and a full stop.
 			Interaction.MsgBox(resManager.GetString("Enter") + " " + missingVal + ".", MsgBoxStyle.ApplicationModal, Text);
+		}
+		else if (mvarsubsystemData.AddSubSystem(mvarSelectedSubsystemProps, NewModelCode, mvarApplication, tVal, mvarUnitType))
+		{
+			DialogResult = DialogResult.OK;
 		}
 	}
 }

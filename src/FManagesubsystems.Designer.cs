@@ -264,6 +264,7 @@ public class FManagesubsystems : Form
                 HyDrawSystem.Properties tmpProp = mvarSubsystemTypeProp;
                 mvarSelectedSubsystemProps = mvarsubsystemData.GetSubSystemProperties(strModelCode, mvarUnitType, ref tmpProp);
                 mvarSubsystemTypeProp = tmpProp;
+                mvarSubsystemTypeProp.PropertyEditValueFromMasterListInvoked += mvarSubsystemTypeProp_PropertyEditValueFromMasterListInvoked;
                 PropGridModelProperties.SelectedObject = mvarSelectedSubsystemProps;
                 PropGridType.SelectedObject = mvarSubsystemTypeProp;
                 // Preview
@@ -507,6 +508,7 @@ public class FManagesubsystems : Form
         // Display image assigned to subsystem, irrespective of prop selected or not
         if (!string.IsNullOrEmpty(fileName))
         {
+            fileName = fileName.Replace('\\', Path.DirectorySeparatorChar); // the image library opens the file itself, past MONO_IOMAP
             FileInfo fl = new FileInfo(fileName);
             if (File.Exists(fileName))
             {
@@ -1260,7 +1262,6 @@ public class FManagesubsystems : Form
         tbsAddNew.Size = new Size(51, 31);
         tbsAddNew.Text = "New";
         tbsAddNew.ToolTipText = "Add new sub-system";
-        tbsAddNew.Visible = false;
         tbsAddNew.Click += tbsAddNew_Click;
         //
         // tbsDelete

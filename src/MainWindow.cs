@@ -18,6 +18,7 @@ namespace FenroVel
 			Controls.Add(menu);
 			AddScreen("Components", "Model Properties", () => new ComponentModelProperties());
 			AddScreen("Components", "Units", () => new FDefineUnit());
+			AddScreen("Sub-systems", "Manage Sub-systems", () => new FManagesubsystems());
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
 			AddScreen("Connection Lines", "Connection Design Properties", () => new fConnectionDesignProperties());
 			AddScreen("External Ports", "Port Design Properties", () => new fPortDesignProperties());

@@ -113,7 +113,7 @@ namespace FenroVel
                 return;
             }
             // Update the Database
-            var PropName = Conversions.ToString(mvarSubsystemdata.GetInternalName((int)TxtPorpName.Tag));
+            var PropName = Conversions.ToString(mvarSubsystemdata.GetInternalName((string)TxtPorpName.Tag));
             if (mvarSubsystemdata.UpdateProperty(PropName, TxtPorpName.Text, PropType, Unittype, chkHydraulic.Checked, chkPneumatic.Checked, chkElectrical.Checked))
             {
                 // Update the selected Item in the Modelproperties Grid

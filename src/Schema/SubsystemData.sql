@@ -69,6 +69,7 @@ CREATE TABLE Manufacturer (
 );
 -- Sub-system property catalogue; UsedWith<Applications.Application> (SubSystemsData.cs:1338,1355).
 -- A non-mandatory property's values live in <LinkedTableName>(SubSystemID, <InternalName>).
+-- AllowEdit is read by fSubsystemProperties (populateDataGridViewWithProperty).
 CREATE TABLE Properties (
     PropertyID COUNTER CONSTRAINT PrimaryKey PRIMARY KEY,
     InternalName TEXT(100),
@@ -80,7 +81,8 @@ CREATE TABLE Properties (
     LinkedTableName TEXT(100),
     UsedWithHydraulic YESNO,
     UsedWithPneumatic YESNO,
-    UsedWithElectrical YESNO
+    UsedWithElectrical YESNO,
+    AllowEdit YESNO
 );
 INSERT INTO Properties (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, SortKey, MandatoryItem, LinkedTableName, UsedWithHydraulic, UsedWithPneumatic, UsedWithElectrical) VALUES (1, 'ModelCode', 'Model Code', 1, 0, 0, True, 'Subsystems', True, True, True);
 INSERT INTO Properties (PropertyID, InternalName, DisplayName, PropertyDataType, UnitCategory, SortKey, MandatoryItem, LinkedTableName, UsedWithHydraulic, UsedWithPneumatic, UsedWithElectrical) VALUES (2, 'Manufacturer', 'Manufacturer', 1, 0, 1, True, 'Subsystems', True, True, True);

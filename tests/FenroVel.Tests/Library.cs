@@ -33,6 +33,7 @@ namespace FenroVel.Tests
 			settings.SaveConfigFile("");
 			MComponent.outility = null;
 			MComponent.DataFodlerPath = settings.DataPath;
+			MComponent.SubSystemFodlerPath = settings.SubSystemDataPath;
 		}
 
 		public void UseSqlServer()
