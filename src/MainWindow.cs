@@ -31,6 +31,7 @@ namespace FenroVel
 			AddScreen("Sub-systems", "Sub-system Design Properties", () => new ComponentDesignProperties(false, true));
 			AddScreen("Sub-systems", "Sub-system Display Formats", () => new DisplayProperties(HyDrawSystem.Utilities.EnumItemType.Component_Type, false, true));
 			AddScreen("Documents", "Manage Documents", () => new FManageDocuments());
+			AddScreen("Sub-systems", "Manage Sub-systems", () => new FManagesubsystems());
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
 			AddScreen("Connection Lines", "Connection Line Types", () => new DefineConnectionLines());
 			AddScreen("Connection Lines", "Line Type Properties", () => new DefineConnectionTypes());
