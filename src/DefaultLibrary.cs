@@ -32,6 +32,26 @@ namespace FenroVel
 			MakeSqlCatalogs(SqlServer, string.Empty, string.Empty);
 		}
 
+		/// <summary>
+		/// Puts the upgrade's data files (the Migration folder beside the program) where the upgrade
+		/// reads them, the Migration folder of CUtility.GlobalSettingsPath, when they are not there yet.
+		/// </summary>
+		public static void InstallMigrationFiles()
+		{
+			string target = Path.Combine(new CUtility().GlobalSettingsPath.Replace('\\', Path.DirectorySeparatorChar), "Migration");
+			try
+			{
+				Directory.CreateDirectory(target);
+				foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Migration"), "*.xml"))
+					if (!File.Exists(Path.Combine(target, Path.GetFileName(file))))
+						File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+			}
+			catch (UnauthorizedAccessException)
+			{
+				// A user who may not write there needs them put there once by one who may, as an installer would.
+			}
+		}
+
 		/// <summary>Makes an Access library in <paramref name="root"/>: Data, Symbol Library and SubSystems with their databases.</summary>
 		public static void Make(string root)
 		{

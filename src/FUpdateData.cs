@@ -326,7 +326,7 @@ namespace FenroVel
 			string sBackupPath = oDataPath;
 			// This removes every "\Data" in the path, not only the last folder. For example,
 			// C:\Lib\Data gives C:\Lib, so the default backup folder is C:\Lib\Backup.
-			sBackupPath = sBackupPath.Replace("\\Data", "");
+			sBackupPath = sBackupPath.Replace(Path.DirectorySeparatorChar + "Data", "");
 			txtbackupPath.Text = sBackupPath + "\\Backup";
 			butOK.Enabled = true;
 		}
@@ -381,7 +381,7 @@ namespace FenroVel
 			try
 			{
 				string sSubSystemDataPath = oDataPath;
-				sSubSystemDataPath = sSubSystemDataPath.Replace("\\Data", "\\Subsystems");
+				sSubSystemDataPath = sSubSystemDataPath.Replace(Path.DirectorySeparatorChar + "Data", Path.DirectorySeparatorChar + "SubSystems");
 				// The subsystem data gets both its own folder and the main data folder.
 				SubSystemsData oSubSystemData = new SubSystemsData(sSubSystemDataPath, oDataPath, null, 0);
 				oSubSystemData.UpdateTablesToHyDrawDataForHyDrawCAD2018SubSystem(oDataPath, sSubSystemDataPath);
@@ -432,8 +432,8 @@ namespace FenroVel
 		{
 			string oldPath = mvarDataPath;
 			// The subsystem menu files sit in a sibling of the data folder. For example,
-			// C:\Lib\Data becomes C:\Lib\Subsystems\MenuData.
-			string oldpathSubSysdata = mvarDataPath.Replace("\\Data", "\\Subsystems");
+			// C:\Lib\Data becomes C:\Lib\SubSystems\MenuData.
+			string oldpathSubSysdata = mvarDataPath.Replace(Path.DirectorySeparatorChar + "Data", Path.DirectorySeparatorChar + "SubSystems");
 			oldpathSubSysdata = oldpathSubSysdata + "\\MenuData";
 			string basepath = txtbackupPath.Text.Trim();
 			if (!Directory.Exists(basepath))

@@ -16,6 +16,7 @@ namespace FenroVel
 			Height = 500;
 			MainMenuStrip = menu;
 			Controls.Add(menu);
+			AddScreen("Library", "Library Path…", () => new fSetLibraryPath());
 			AddScreen("Components", "Model Properties", () => new ComponentModelProperties());
 			AddScreen("Components", "Units", () => new FDefineUnit());
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());

@@ -196,8 +196,8 @@ namespace FenroVel
 
 			try
 			{
-				oHConnData.UpdateConnectionLineAsperISO(MComponent.outility.DataPath);
-				oHConnData.UpdateTablesToHyDrawDataForHyDrawCAD2018();
+				oHConnData.UpdateConnectionLineAsperISO(mvarDataPath);
+				oHConnData.UpdateTablesToHyDrawDataForHyDrawCAD2018(mvarDataPath);
 				oHConnData.UpdateLibraryDetailsForHyDrawCAD2018();
 			}
 			catch (Exception)
@@ -215,8 +215,10 @@ namespace FenroVel
             //Updateing SubSystem Reference for the current database.	
 			try
 			{
-				SubSystemsData osub = new SubSystemsData("", "");
-				osub.UpdateTablesToHyDrawDataForHyDrawCAD2018SubSystem(MComponent.outility.DataPath);
+				// The library being migrated is not yet the one in the settings: its sub-systems folder sits beside its data folder.
+				string sSubSystemDataPath = mvarDataPath.Replace(System.IO.Path.DirectorySeparatorChar + "Data", System.IO.Path.DirectorySeparatorChar + "SubSystems");
+				SubSystemsData osub = new SubSystemsData(sSubSystemDataPath, mvarDataPath);
+				osub.UpdateTablesToHyDrawDataForHyDrawCAD2018SubSystem(mvarDataPath, sSubSystemDataPath);
 				osub.Dispose();
 				osub = null;
 			}
@@ -2516,6 +2518,9 @@ namespace FenroVel
 			this.DGVUnit.ColumnHeadersDefaultCellStyle = DataGridViewCellStyle6;
 			this.DGVUnit.ColumnHeadersHeight = 34;
 			this.DGVUnit.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.DGVUnit.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.DataGridViewTextBoxColumn1,
+			this.DataGridViewComboBoxColumn1});
 			this.DGVUnit.Location = new System.Drawing.Point(8, 24);
 			this.DGVUnit.Name = "DGVUnit";
 			this.DGVUnit.RowHeadersVisible = false;
@@ -2670,6 +2675,9 @@ namespace FenroVel
 			this.DGVHyAccessory.ColumnHeadersDefaultCellStyle = DataGridViewCellStyle8;
 			this.DGVHyAccessory.ColumnHeadersHeight = 25;
 			this.DGVHyAccessory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.DGVHyAccessory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.DataGridViewTextBoxColumn2,
+			this.DataGridViewTextBoxColumn3});
 			this.DGVHyAccessory.Location = new System.Drawing.Point(8, 24);
 			this.DGVHyAccessory.Name = "DGVHyAccessory";
 			this.DGVHyAccessory.RowHeadersVisible = false;
@@ -2779,6 +2787,9 @@ namespace FenroVel
 			this.DGVPneuComponent.ColumnHeadersDefaultCellStyle = DataGridViewCellStyle10;
 			this.DGVPneuComponent.ColumnHeadersHeight = 25;
 			this.DGVPneuComponent.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.DGVPneuComponent.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.DataGridViewTextBoxColumn4,
+			this.DataGridViewTextBoxColumn5});
 			this.DGVPneuComponent.Location = new System.Drawing.Point(8, 24);
 			this.DGVPneuComponent.Name = "DGVPneuComponent";
 			this.DGVPneuComponent.RowHeadersVisible = false;
@@ -2898,6 +2909,9 @@ namespace FenroVel
 			this.DGVPneuAccessory.ColumnHeadersDefaultCellStyle = DataGridViewCellStyle12;
 			this.DGVPneuAccessory.ColumnHeadersHeight = 25;
 			this.DGVPneuAccessory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.DGVPneuAccessory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.DataGridViewTextBoxColumn6,
+			this.DataGridViewTextBoxColumn7});
 			this.DGVPneuAccessory.Location = new System.Drawing.Point(8, 24);
 			this.DGVPneuAccessory.Name = "DGVPneuAccessory";
 			this.DGVPneuAccessory.RowHeadersVisible = false;
@@ -3155,6 +3169,9 @@ namespace FenroVel
 			this.DGVElectricalAccessory.ColumnHeadersDefaultCellStyle = DataGridViewCellStyle16;
 			this.DGVElectricalAccessory.ColumnHeadersHeight = 25;
 			this.DGVElectricalAccessory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+			this.DGVElectricalAccessory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.DataGridViewTextBoxColumn10,
+			this.DataGridViewTextBoxColumn11});
 			this.DGVElectricalAccessory.Location = new System.Drawing.Point(8, 24);
 			this.DGVElectricalAccessory.Name = "DGVElectricalAccessory";
 			this.DGVElectricalAccessory.RowHeadersVisible = false;

@@ -8,7 +8,7 @@ namespace FenroVel
 	static class Program
 	{
 		/// <summary>
-		/// Makes the default library if it is not there yet, gives every screen the shared resource
+		/// Makes the default library and puts the upgrade's data files in place if they are not there yet, gives every screen the shared resource
 		/// manager (each constructor translates its captions through it), reads the library list of
 		/// the chosen library and runs the main window.
 		/// </summary>
@@ -18,6 +18,7 @@ namespace FenroVel
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 			DefaultLibrary.MakeIfMissing();
+			DefaultLibrary.InstallMigrationFiles();
 			SetResourceManagers(new ResManager());
 			MComponent.GetUtility();
 			MComponent.myLibrary = new CLibraryList();
