@@ -1344,11 +1344,11 @@ namespace FenroVel
 			}
 			this.TextCompDataPath.Text = this.FolderBrowserDialog1.SelectedPath;
 			string ParentFolder = this.FolderBrowserDialog1.SelectedPath;
-			// This cuts after the last backslash and keeps it. For example, "D:\HyDraw
-			// Library\Data" gives "D:\HyDraw Library\", so the sibling folders can be found by
-			// appending a name. With no backslash, LastIndexOf returns -1 and the result is an
-			// empty string, so the check runs against the current directory.
-			ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf("\\") + 1);
+			// This cuts after the last path separator (a backslash on Windows) and keeps it. For
+			// example, "D:\HyDraw Library\Data" gives "D:\HyDraw Library\", so the sibling folders
+			// can be found by appending a name. With no separator, LastIndexOf returns -1 and the
+			// result is an empty string, so the check runs against the current directory.
+			ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 			// Choosing the data folder always overwrites both sibling fields. A field is cleared
 			// when its sibling folder is missing.
 			if (Directory.Exists(ParentFolder + "Symbol Library"))
@@ -1383,7 +1383,7 @@ namespace FenroVel
 				return;
 			}
 			string ParentFolder = this.FolderBrowserDialog1.SelectedPath;
-			ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf("\\") + 1);
+			ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 			// The other browse buttons fill a sibling field only when that field is blank, so
 			// paths the user already typed are kept.
 			if (string.IsNullOrEmpty(this.TextStackDataPath.Text.Trim()) && Directory.Exists(ParentFolder + "SubSystems"))
@@ -1415,7 +1415,7 @@ namespace FenroVel
 				return;
 			}
 			string ParentFolder = this.FolderBrowserDialog1.SelectedPath;
-			ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf("\\") + 1);
+			ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 			if (string.IsNullOrEmpty(this.TextLibraryDataPath.Text.Trim()) && Directory.Exists(ParentFolder + "Symbol Library"))
 			{
 				this.TextLibraryDataPath.Text = ParentFolder + "Symbol Library";
@@ -1580,7 +1580,7 @@ namespace FenroVel
 				this.TextLibraryDataPathSQL.Text = string.Empty;
 				this.TextLibraryDataPathSQL.Text = this.FolderBrowserDialog1.SelectedPath;
 				string ParentFolder = this.FolderBrowserDialog1.SelectedPath;
-				ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf("\\") + 1);
+				ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 				// This fills the sub-systems field only when it is blank and a SubSystems folder
 				// exists next to the chosen folder.
 				if (string.IsNullOrEmpty(this.TextStackDataPathSQL.Text.Trim()) && Directory.Exists(ParentFolder + "SubSystems"))
@@ -1603,7 +1603,7 @@ namespace FenroVel
 				this.TextStackDataPathSQL.Text = string.Empty;
 				this.TextStackDataPathSQL.Text = this.FolderBrowserDialog1.SelectedPath;
 				string ParentFolder = this.FolderBrowserDialog1.SelectedPath;
-				ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf("\\") + 1);
+				ParentFolder = ParentFolder.Substring(0, ParentFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 				if (string.IsNullOrEmpty(this.TextLibraryDataPathSQL.Text.Trim()) && Directory.Exists(ParentFolder + "Symbol Library"))
 				{
 					this.TextLibraryDataPathSQL.Text = ParentFolder + "Symbol Library";
