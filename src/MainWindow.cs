@@ -20,6 +20,7 @@ namespace FenroVel
 			AddScreen("Components", "Accessory Types", () => new DefineComponentTypes(false));
 			AddScreen("Components", "New Component Type", () => new AddNewComponentType(1, false, false));
 			AddScreen("Components", "New Accessory Type", () => new AddNewComponentType(1, true, false));
+			AddScreen("Library", "Library Path…", () => new fSetLibraryPath());
 			AddScreen("Components", "Model Properties", () => new ComponentModelProperties());
 			AddScreen("Components", "Accessory Model Properties", () => new ComponentModelProperties(false, false, false));
 			AddScreen("Components", "Design Properties", () => new ComponentDesignProperties());
