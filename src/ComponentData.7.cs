@@ -899,14 +899,14 @@ namespace FenroVel
             string LinkedTableName = string.Empty;
             string InternalFieldName = string.Empty;
             string TableName = GetTableName(internalName, ref LinkedTableName, ref InternalFieldName);
-            if (IsMasterPropertyValueExists(TableName, InternalFieldName, oldPropertyValue.Replace("'", "''")))
+            if (IsMasterPropertyValueExists(TableName, InternalFieldName, oldPropertyValue))
             {
                 string sql = "Update " + TableName + " Set " + InternalFieldName + " = '" + newPropertyValue.Replace("'", "''") + "' Where " + InternalFieldName + " = '" + oldPropertyValue.Replace("'", "''") + "'";
                 return TransactedCommandExicuteNonQuery(sql, "");
             }
             else
             {
-                return InsertMasterPropertyValue(internalName, newPropertyValue.Replace("'", "''"));
+                return InsertMasterPropertyValue(internalName, newPropertyValue);
             }
         }
     }

@@ -25,6 +25,8 @@ namespace FenroVel
         {
             lsbValues = new System.Windows.Forms.ListBox();
             lsbValues.SelectedIndexChanged += lsbProperties_SelectedIndexChanged;
+            // A double-clicked value goes to the name box, tagged as the value to rename.
+            lsbValues.DoubleClick += (sender, e) => txtPropertyName.Tag = txtPropertyName.Text = lsbValues.Text;
             txtPropertyName = new System.Windows.Forms.TextBox();
             txtPropertyName.TextChanged += txtPropertyName_TextChanged;
             Label3 = new System.Windows.Forms.Label();

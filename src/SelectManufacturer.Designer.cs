@@ -30,6 +30,8 @@ namespace FenroVel
             GroupBox1 = new System.Windows.Forms.GroupBox();
             lsbValues = new System.Windows.Forms.ComboBox();
             lsbValues.SelectedIndexChanged += lsbItems_SelectedIndexChanged;
+            // A double-clicked value goes to the name box, tagged as the value to rename.
+            lsbValues.DoubleClick += (sender, e) => txtPropertyName.Tag = txtPropertyName.Text = lsbValues.Text;
             butAddNew = new System.Windows.Forms.Button();
             butAddNew.Click += butAddNew_Click;
             butOK = new System.Windows.Forms.Button();

@@ -72,14 +72,13 @@ namespace FenroVel
             // renamed.
             if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(txtPropertyName.Tag, string.Empty, false)))
             {
-                // The value is checked and stored with each single quote doubled, while the list
-                // shows the text as typed.
-                if (mvarComdata.IsMasterPropertyValueExists(mvarPropertyInternalName, txtPropertyName.Text.Replace("'", "''")))
+                // The value is checked and stored as typed (the data calls quote it themselves).
+                if (mvarComdata.IsMasterPropertyValueExists(mvarPropertyInternalName, txtPropertyName.Text))
                 {
                     Interaction.MsgBox(txtPropertyName.Text + " " + resManager.GetString("AlreadyExistEnterADifferentName"), MsgBoxStyle.ApplicationModal, this.Text);
                     return;
                 }
-                mvarComdata.InsertMasterPropertyValue(mvarPropertyInternalName, txtPropertyName.Text.Replace("'", "''"));
+                mvarComdata.InsertMasterPropertyValue(mvarPropertyInternalName, txtPropertyName.Text);
                 // The combo box is sorted, so the new entry lands in alphabetical position, not at
                 // the end.
                 lsbValues.Items.Add(txtPropertyName.Text);

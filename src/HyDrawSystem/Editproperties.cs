@@ -40,6 +40,7 @@ namespace HyDrawSystem
 		private int mvarColumnWidth = 100;
 		private int mvarExpandedHeight;
 		private bool mvarCollapsed;
+		private bool mvarFitToRows;
 
 		public Editproperties()
 		{
@@ -94,6 +95,8 @@ namespace HyDrawSystem
 					Grid.SelectedObject = null;
 				mvarSelectedObject = value;
 				Grid.SelectedObject = value;
+				if (mvarFitToRows)
+					SetGridMinHeight();
 			}
 		}
 
@@ -186,10 +189,12 @@ namespace HyDrawSystem
 
 		/// <summary>
 		/// Makes the control just high enough to show every row now open in the grid under the
-		/// caption (only the caption while collapsed).
+		/// caption (only the caption while collapsed); from then on it keeps fitting the rows of
+		/// each object set.
 		/// </summary>
 		public void SetGridMinHeight()
 		{
+			mvarFitToRows = true;
 			int rows = 0;
 			GridItem root = Grid.SelectedGridItem;
 			while (root?.Parent != null)

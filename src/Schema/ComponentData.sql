@@ -134,7 +134,7 @@ CREATE TABLE ComponentProperties (
     ComponentTypeID LONG,
     PropertyID LONG,
     SortKey LONG,
-    IsVisible YESNO
+    IsVisible YESNO DEFAULT True
 );
 CREATE TABLE DesignProperties (
     PropertyID COUNTER CONSTRAINT PrimaryKey PRIMARY KEY,
