@@ -184,7 +184,7 @@ namespace FenroVel
             // The data object is created here, not in the constructor; the radio button and combo
             // events below depend on it, so this must come before setting Checked or
             // SelectedIndex.
-            DataComponent = new ComponentData(@"\Data\IDT_SAISystem_DataLib.mdb", null, 0);
+            DataComponent = new ComponentData("", null, 0);
 
             // Setting Checked raises CheckedChanged, which fills the type combo and saves the
             // setting again.
@@ -219,7 +219,7 @@ namespace FenroVel
                 ComponentType = cmbCompType.Text;
             }
 
-            HyDrawGenData DataGen = new HyDrawGenData(@"\Data\IDT_SAISystem_DataLib.mdb", null, 0);
+            HyDrawGenData DataGen = new HyDrawGenData("", null, 0);
 
             fAddNewAccessory.SetResourceManager(resManager);
             fAddNewAccessory fAddnewModelCode = new fAddNewAccessory(DataGen.GetApplicationName(applicationID), ComponentType, false);
@@ -228,7 +228,7 @@ namespace FenroVel
             fAddnewModelCode.ShowDialog();
             // A new data object replaces the old one so the fresh list includes the newly added
             // accessory.
-            DataComponent = new ComponentData(@"\Data\IDT_SAISystem_DataLib.mdb", null, 0);
+            DataComponent = new ComponentData("", null, 0);
 
             ListAccessories();
         }

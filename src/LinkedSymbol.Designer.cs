@@ -354,7 +354,7 @@ public class LinkedSymbol : Form
 				cSymbolList.set_DrawingPath(num, DrawingPath);
 				cSymbolList.set_DisplayOrder(num, displayOrder);
 			}
-			MComponent.PopulateLVWithModelCode(cSymbolList, ListViewHyDwExplorer, SelLibrary, IsSubSystem, FromSharedLib: true);
+			MComponent.PopulateLVWithModelCode(cSymbolList, ListViewHyDwExplorer, SelLibrary, IsSubSystem, StorDrawingNameInTag: true);
 			if (ListViewHyDwExplorer.LargeImageList.ImageSize.Width > SelImageWidth)
 			{
 				SelImageWidth = ListViewHyDwExplorer.LargeImageList.ImageSize.Width;

@@ -18,6 +18,9 @@ namespace FenroVel
 			Controls.Add(menu);
 			AddScreen("Components", "Model Properties", () => new ComponentModelProperties());
 			AddScreen("Components", "Units", () => new FDefineUnit());
+			AddScreen("Components", "Components", () => new ManageModelData(true, false));
+			AddScreen("Components", "Accessories", () => new ManageModelData(false, false));
+			AddScreen("Components", "Sub-system Models", () => new ManageModelData(true, true));
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
 			AddScreen("Connection Lines", "Connection Design Properties", () => new fConnectionDesignProperties());
 			AddScreen("External Ports", "Port Design Properties", () => new fPortDesignProperties());

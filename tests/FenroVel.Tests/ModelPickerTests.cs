@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using HyDrawSystem;
 using VestLocalization;
@@ -20,8 +21,12 @@ namespace FenroVel.Tests
 			Program.SetResourceManagers(new ResManager());
 		}
 
-		/// <summary>Runs act; meanwhile the dialog of type T that it opens is handed to drive, then each message box on top is closed, its text kept.</summary>
-		internal static string WithDialog<T>(Action act, Action<T> drive = null) where T : Form
+		/// <summary>
+		/// Runs act; meanwhile the dialog of type T that it opens is handed to drive, and each
+		/// message box on top is answered with its button named answer (closed when it has none),
+		/// its text kept.
+		/// </summary>
+		internal static string WithDialog<T>(Action act, Action<T> drive = null, string answer = null) where T : Form
 		{
 			string message = null;
 			var timer = new Timer { Interval = 100 };
@@ -30,15 +35,19 @@ namespace FenroVel.Tests
 				Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
 				if (top is T dialog && drive != null)
 				{
-					timer.Stop();
-					drive(dialog);
+					Action<T> once = drive;
 					drive = null;
-					timer.Start();
+					once(dialog);
 				}
 				else if (top != null && top.Modal && !(top is T) && top.GetType().Assembly != typeof(T).Assembly)
 				{
-					message = top.Text;
-					top.Close();
+					// A message box keeps its text in a field (Mono's MessageBoxForm draws it).
+					message = top.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(top) as string ?? top.Text;
+					var button = top.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
+					if (button != null)
+						button.PerformClick();
+					else
+						top.Close();
 				}
 			};
 			timer.Start();
@@ -50,7 +59,7 @@ namespace FenroVel.Tests
 		{
 			using (var data = new ComponentData("", null, 0))
 			{
-				var method = typeof(ComponentData).GetMethod("FillUsingAdapterAndReturnDataTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public, null, new[] { typeof(string), typeof(string) }, null);
+				var method = typeof(ComponentData).GetMethod("FillUsingAdapterAndReturnDataTable", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(string), typeof(string) }, null);
 				var table = (DataTable)method.Invoke(data, new object[] { sql, "T" });
 				return table.Rows.Cast<DataRow>().Select(row => Convert.ToString(row[0])).ToArray();
 			}
@@ -67,11 +76,11 @@ namespace FenroVel.Tests
 				Assert.Contains("O'Neil", Column("Select Manufacturer From Manufacturer"));
 				form.txtPropertyName.Text = "O'Neil";
 				string refusal = WithDialog<SelectManufacturer>(() => form.butAddNew.PerformClick());
-				Assert.NotNull(refusal);
+				Assert.Equal("O'Neil " + new ResManager().GetString("AlreadyExistEnterADifferentName"), refusal);
 				Assert.Single(Column("Select Manufacturer From Manufacturer"), m => m == "O'Neil");
 
 				form.lsbValues.SelectedItem = "O'Neil";
-				form.lsbValues.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.lsbValues, new object[] { EventArgs.Empty });
+				form.lsbValues.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.lsbValues, new object[] { EventArgs.Empty });
 				form.txtPropertyName.Text = "O'Neill";
 				form.butAddNew.PerformClick();
 				string[] names = Column("Select Manufacturer From Manufacturer");
@@ -94,7 +103,7 @@ namespace FenroVel.Tests
 				form.butAddNew.PerformClick();
 				Assert.Contains("G 1/4", form.lsbValues.Items.Cast<object>());
 				form.lsbValues.SelectedItem = "G 1/4";
-				form.lsbValues.GetType().GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form.lsbValues, new object[] { EventArgs.Empty });
+				form.lsbValues.GetType().GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form.lsbValues, new object[] { EventArgs.Empty });
 				form.txtPropertyName.Text = "G 3/8";
 				form.butAddNew.PerformClick();
 				using (var data = new ComponentData("", null, 0))
@@ -124,7 +133,7 @@ namespace FenroVel.Tests
 					port.Item("PortSize").Value = "SAE-8";
 					port.Item("CavityName").Value = "C-8";
 					string refusal = WithDialog<AddNewPort>(() => dialog.butOK.PerformClick());
-					Assert.Equal(dialog.Text, refusal);
+					Assert.Equal(new ResManager().GetString("EnterPortDescription"), refusal);
 					using (var data = new ExternalPortData("", null))
 						Assert.False(data.isPortExists("SAE-8", "SAE"));
 					port.Item("Description").Value = "SAE 1/2 inch";
