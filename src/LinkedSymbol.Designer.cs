@@ -937,7 +937,8 @@ public class LinkedSymbol : Form
 		// ImageList2
 		// 
 		this.ImageList2.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-		this.ImageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList2.ImageStream")));
+		// The image list's images are not shipped: three blank placeholders stand for them.
+		this.ImageList2.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
 		this.ImageList2.TransparentColor = System.Drawing.Color.Transparent;
 		this.ImageList2.Images.SetKeyName(0, "Folder.gif");
 		this.ImageList2.Images.SetKeyName(1, "openfolder.gif");
@@ -946,7 +947,8 @@ public class LinkedSymbol : Form
 		// ImageList1
 		// 
 		this.ImageList1.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-		this.ImageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ImageList1.ImageStream")));
+		// The image list's images are not shipped: three blank placeholders stand for them.
+		this.ImageList1.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) });
 		this.ImageList1.TransparentColor = System.Drawing.Color.Transparent;
 		this.ImageList1.Images.SetKeyName(0, "Folder.gif");
 		this.ImageList1.Images.SetKeyName(1, "openfolder.gif");
