@@ -1,5 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,8 +17,11 @@ namespace FenroVel.Tests
 	{
 		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
+		private readonly Library library;
+
 		public ModelDataTests(Library library)
 		{
+			this.library = library;
 			library.UseAccess();
 			Program.SetResourceManagers(new ResManager());
 			using (var data = new ComponentData("", null, 0))
@@ -175,6 +181,83 @@ namespace FenroVel.Tests
 				ModelPickerTests.WithDialog<ManageModelData>(() => editor.GetType().GetMethod("PropGridAccessories_DeleteButtonClick", Any).Invoke(editor, new object[] { editor, EventArgs.Empty, first }), answer: "Yes");
 				form.tbsSaveData.PerformButtonClick();
 				Assert.Single(Accessories("DV-200"));
+			}
+		}
+			/// <summary>
+		/// A symbol library of three valve symbols and a pump symbol in the default library's
+		/// "Miscellaneous Symbols": menu folders and GN_PAGEDATA rows, and each symbol's GIF.
+		/// </summary>
+		private void MakeSymbols()
+		{
+			string library = Path.Combine(this.library.Root, "Symbol Library", "Miscellaneous Symbols");
+			using (var menu = new LibrariesData(Path.Combine(library, "MenuData", DefaultLibrary.SymbolMenuDatabase)))
+			using (var data = new ComponentData("", null, 0))
+			{
+				menu.AddMenuItem(0, "Valves", false, 1, Guid.NewGuid().ToString());
+				int order = 0;
+				foreach (string[] symbol in new[] { new[] { "V-43", "Valve" }, new[] { "V-42", "Valve" }, new[] { "V-CHK", "Valve" }, new[] { "P-GEAR", "Pump" } })
+				{
+					menu.AddNewSymbolData(symbol[0], 1, "Valves", 1, data.GetCompTypeIDFromCompType(symbol[1], 1), false, DateTime.Now, DateTime.Now, ++order);
+					string folder = Path.Combine(library, "Symbols", "Valves", "Valvesgif");
+					Directory.CreateDirectory(folder);
+					using (var image = new Bitmap(40, 40))
+					{
+						using (var graphics = Graphics.FromImage(image))
+							graphics.FillRectangle(Brushes.Blue, 5, 5, 30, 8 * order);
+						image.Save(Path.Combine(folder, symbol[0] + ".gif"), ImageFormat.Gif);
+					}
+				}
+			}
+		}
+
+		/// <summary>Lets the symbol preview finish loading (PictureBox.LoadAsync) before the next click.</summary>
+		private static void Settle()
+		{
+			for (int i = 0; i < 20; i++)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+		}
+
+		private static string[] Symbols(string modelCode)
+		{
+			using (var data = new ComponentData("", null, 0))
+				return data.GetSymbolNamesFromModelCode(modelCode).Rows.Cast<DataRow>().Select(row => Convert.ToString(row[0])).ToArray();
+		}
+
+		[Fact]
+		public void Symbols_OfTheModelsType_AreLinked_Browsed_AndALinkDeleted()
+		{
+			MakeSymbols();
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				Select(form, "CV-10");
+				ModelPickerTests.WithDialog<LinkedSymbol>(() => form.oLinkData.PerformClick(), dialog =>
+				{
+					Assert.Equal("Miscellaneous Symbols", dialog.cmbLibrary.Text);
+					dialog.ViewPageDetails(1);
+					// The pump symbol in the same folder is not offered for a valve.
+					Assert.Equal(new[] { "V-43", "V-42", "V-CHK" }, dialog.ListViewHyDwExplorer.Items.Cast<ListViewItem>().Select(item => (string)item.Tag));
+					dialog.tsbSelect.PerformClick();
+					dialog.tsbAddSymbols.PerformClick();
+					dialog.ButtonOK.PerformClick();
+				});
+				Assert.Equal(new[] { "V-42", "V-43", "V-CHK" }, Symbols("CV-10").OrderBy(name => name));
+				Assert.True(form.ToolStripButtonNextSymbol.Enabled);
+				Assert.False(form.ToolStripButtonPrvSymbol.Enabled);
+				string[] shown = Symbols("CV-10");
+				foreach (ToolStripButton button in new[] { form.ToolStripButtonNextSymbol, form.ToolStripButtonNextSymbol, form.ToolStripButtonPrvSymbol })
+				{
+					Settle();
+					Assert.True(button.Enabled);
+					button.PerformClick();
+				}
+				Assert.True(form.ToolStripButtonNextSymbol.Enabled);
+				Assert.Equal(1, Convert.ToInt32(form.ToolStripButtonDeleteLinkedSymbol.Tag));
+				ModelPickerTests.WithDialog<ManageModelData>(() => form.ToolStripButtonDeleteLinkedSymbol.PerformClick(), answer: "OK");
+				Assert.Equal(shown.Where((name, i) => i != 1).OrderBy(name => name), Symbols("CV-10").OrderBy(name => name));
 			}
 		}
 	}
