@@ -33,6 +33,9 @@ namespace FenroVel
 			AddScreen("Sub-systems", "Sub-system Display Formats", () => new DisplayProperties(HyDrawSystem.Utilities.EnumItemType.Component_Type, false, true));
 			AddScreen("Documents", "Manage Documents", () => new FManageDocuments());
 			AddScreen("Sub-systems", "Manage Sub-systems", () => new FManagesubsystems());
+			AddScreen("Components", "Components", () => new ManageModelData(true, false));
+			AddScreen("Components", "Accessories", () => new ManageModelData(false, false));
+			AddScreen("Components", "Sub-system Models", () => new ManageModelData(true, true));
 			AddScreen("Sub-systems", "Sub-system Properties", () => new fSubsystemProperties());
 			AddScreen("Connection Lines", "Connection Line Types", () => new DefineConnectionLines());
 			AddScreen("Connection Lines", "Line Type Properties", () => new DefineConnectionTypes());
