@@ -71,7 +71,6 @@ namespace FenroVel
             // butOK
             // 
             butOK.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            butOK.DialogResult = DialogResult.OK;
             butOK.Font = new System.Drawing.Font("Segoe UI", 9.0f, FontStyle.Regular, GraphicsUnit.Point, ((byte)0));
             butOK.Location = new System.Drawing.Point(485, 629);
             butOK.Margin = new System.Windows.Forms.Padding(4, 3, 4, 3);

@@ -227,6 +227,8 @@ namespace FenroVel
                 }
                 DataComponent = null;
             }
+            // Set here, not on the button, so the links are made before the dialog closes.
+            DialogResult = DialogResult.OK;
         }
 
         private void GroupBox2_Enter(object sender, EventArgs e)

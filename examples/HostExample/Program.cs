@@ -19,6 +19,7 @@ static class HostExample
 	const string Usage = @"HostExample upgrade
 HostExample symbol <library> <symbol>          change the symbol's application and type (EditSymbolProperties)
 HostExample folder <library> <symbol>          change the type of the symbol's folder (EditComponentType)
+HostExample link <library> <symbol>            link existing and new models to the symbol (AddSymbolDataLink)
 HostExample read <library> <symbol> [<model code>]
 HostExample save|save-wcf <library> <symbol> <model code> <manufacturer> <description> <base model> [<property>=<value> ...]
 HostExample accessory|accessory-wcf <application> <accessory type> <model code> <manufacturer> <description> <base model> [<property>=<value> ...]
@@ -37,6 +38,7 @@ HostExample erp <workbook> <query>";
 		var resManager = new ResManager();
 		EditSymbolProperties.SetResourceManager(resManager);
 		EditComponentType.SetResourceManager(resManager);
+		AddSymbolDataLink.SetResourceManager(resManager);
 		// At its start the CAD program brings the library up to its format; a library the user
 		// would not upgrade is not used.
 		using (var data = new ComponentData())
@@ -83,6 +85,10 @@ HostExample erp <workbook> <query>";
 					new EditSymbolProperties(symbol, menu, libraryID, false).ShowDialog();
 					using (var symbols = new LibrariesData(menu))
 						Print("Symbol", symbols.GetSymbolDetailsByDrawingName(symbol));
+					Print("Models linked to the symbol", data.GetModelDataLinkedToSymbol(symbol, libraryID));
+					break;
+				case "link":
+					new AddSymbolDataLink(application, args[1], type, symbol, false).ShowDialog();
 					Print("Models linked to the symbol", data.GetModelDataLinkedToSymbol(symbol, libraryID));
 					break;
 				case "folder":

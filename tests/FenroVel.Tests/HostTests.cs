@@ -269,6 +269,23 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void AddSymbolDataLink_LinksTheModelPickedInItsList_ToTheSymbol()
+		{
+			using (var data = new ComponentData())
+				Assert.True(data.InsertCompData(Fill(data.GetPropertiesInsertSymbol("Directional Valve", "Hydraulic", Metric), "4WE6J", "Parker", "4/2 valve", "4WE6"),
+					data.GetCompTypeIDFromCompType("Directional Valve", Hydraulic), Hydraulic, Metric, true, false));
+			using (var screen = new AddSymbolDataLink("Hydraulic", "Miscellaneous Symbols", "Directional Valve", "DV_4_2", false))
+			{
+				screen.Show();
+				foreach (DataGridViewRow row in screen.DGVComponentDataSearchResults.Rows)
+					row.Selected = row.Cells["ModelCode"].Value?.ToString() == "4WE6J";
+				screen.butOK.PerformClick();
+			}
+			using (var data = new ComponentData())
+				Assert.Contains("4WE6J", Column(data.GetModelDataLinkedToSymbol("DV_4_2", LibraryID), "ModelCode"));
+		}
+
+		[Fact]
 		public void APlacedSymbol_ReadsTheModelsLinkedToIt_TheirPropertiesAndItsTypesDesignAndPortProperties()
 		{
 			using (var data = new ComponentData())
