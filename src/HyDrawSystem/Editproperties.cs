@@ -95,6 +95,9 @@ namespace HyDrawSystem
 					Grid.SelectedObject = null;
 				mvarSelectedObject = value;
 				Grid.SelectedObject = value;
+				// Mono selects the first row of the new object without raising SelectedGridItemChanged; the callers set their buttons from it.
+				if (Grid.SelectedGridItem != null)
+					SelectedGridItemChanged?.Invoke(this, new SelectedGridItemChangedEventArgs(null, Grid.SelectedGridItem));
 				if (mvarFitToRows)
 					SetGridMinHeight();
 			}

@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using HyDrawSystem;
+using VestLocalization;
+using Xunit;
+
+namespace FenroVel.Tests
+{
+	/// <summary>Jobs 13, 14, 16, 17 and 18 as ManageModelData and its EditModelProperties join them.</summary>
+	public class ModelLinksTests : IClassFixture<Library>
+	{
+		private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+		private readonly Library library;
+
+		public ModelLinksTests(Library library)
+		{
+			this.library = library;
+			library.UseAccess();
+			Program.SetResourceManagers(new ResManager());
+			using (var data = new ComponentData("", null, 0))
+			{
+				if (data.GetCompTypeIDFromCompType("Valve", 1) != 0)
+					return;
+				data.InsertComponentType("Valve", 0, "V", true, 1, false);
+				data.InsertComponentType("Pump", 0, "P", true, 1, false);
+				data.InsertManufacturer("Acme");
+				data.InsertDocuments("manual.pdf", "Manual", "man", @"C:\docs", false);
+				data.InsertDocuments("drawing.pdf", "Drawing", "dwg", @"C:\docs", false);
+				foreach (string[] m in new[] { new[] { "Valve", "DV-100" }, new[] { "Valve", "DV-200" }, new[] { "Pump", "GP-5" } })
+				{
+					var model = new Properties();
+					foreach (string[] p in new[] { new[] { "ModelCode", m[1] }, new[] { "Manufacturer", "Acme" }, new[] { "Description", m[1] + " desc" }, new[] { "BaseModel", m[1].Substring(0, 2) } })
+						model.AddProperty(new PropertySpec { InternalName = p[0], Name = p[0], Value = p[1] });
+					data.InsertCompData(model, data.GetCompTypeIDFromCompType(m[0], 1), 1, HyDrawSystem.Utilities.EnumUnitType.Metric);
+				}
+			}
+		}
+
+		private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
+
+		private static void Call(object owner, string name, params object[] more) => owner.GetType().GetMethod(name, Any).Invoke(owner, new object[] { owner, EventArgs.Empty }.Concat(more).ToArray());
+
+		private static void Select(ManageModelData form, params string[] modelCodes)
+		{
+			form.DGVModelProperties.ClearSelection();
+			foreach (DataGridViewRow row in form.DGVModelProperties.Rows)
+				row.Selected = modelCodes.Contains(Convert.ToString(row.Cells["ModelCode"].Value));
+		}
+
+		private static string[] Documents(string modelCode)
+		{
+			using (var data = new ComponentData("", null, 0))
+				return data.GetLinkDocs(data.getModelCodeIDbyModelCode(modelCode)).Rows.Cast<DataRow>().Select(row => Convert.ToString(row[1])).ToArray();
+		}
+
+		private static void Pick(DataGridView grid, Button ok, string file)
+		{
+			grid.ClearSelection();
+			grid.Rows.Cast<DataGridViewRow>().First(row => Convert.ToString(row.Cells[0].Value) == file).Selected = true;
+			ok.PerformClick();
+		}
+
+		[Fact]
+		public void Documents_AreLinkedToTheSelectedModels_OrderedInTheEditor_AndRemoved()
+		{
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				Select(form, "DV-100", "DV-200");
+				ModelPickerTests.WithDialog<FLinkDocument>(() => form.LinkDocsToolStripMenuItem.PerformClick(), dialog => Pick(dialog.DGVDocuments, dialog.butOK, "manual.pdf"));
+				Assert.Equal(new[] { "manual.pdf" }, Documents("DV-100"));
+				Assert.Equal(new[] { "manual.pdf" }, Documents("DV-200"));
+
+				Select(form, "DV-100");
+				var editor = Field<EditModelProperties>(form, "EditModelPropertiesctl");
+				ModelPickerTests.WithDialog<FLinkDocument>(() => Call(editor, "PropGridDocuments_FetchButtonClick"), dialog => Pick(dialog.DGVDocuments, dialog.butOK, "drawing.pdf"));
+				// The grid selects its first row, drawing.pdf (Mono lists rows by name), the last of the list: it can go up only.
+				Assert.Equal("drawing.pdf", editor.PropGridDocuments.Grid.SelectedGridItem.Label);
+				Assert.Equal((true, false), (editor.PropGridDocuments.BtnSortUpEnabled, editor.PropGridDocuments.BtnSortDownEnabled));
+				editor.PropGridDocuments.SortUpButton.PerformClick();
+				form.tbsSaveData.PerformButtonClick();
+				Assert.Equal(new[] { "drawing.pdf", "manual.pdf" }, Documents("DV-100"));
+
+				Select(form, "DV-200");
+				ModelPickerTests.WithDialog<ManageModelData>(() => form.RemoveDocsToolStripMenuItem.PerformClick());
+				Assert.Empty(Documents("DV-200"));
+				Assert.Equal(2, Documents("DV-100").Length);
+			}
+		}
+	}
+}
