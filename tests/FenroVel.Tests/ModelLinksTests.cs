@@ -92,5 +92,54 @@ namespace FenroVel.Tests
 				Assert.Equal(2, Documents("DV-100").Length);
 			}
 		}
+
+		[Fact]
+		public void CadFiles_AreLinkedToAModelFromTheList_ShownInTheEditor_AndRemoved()
+		{
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				Select(form, "GP-5");
+				ModelPickerTests.WithDialog<HyDrawLibraryManager_AddGeometry.fLinkCADFile>(() => form.LinkCADFilesToolStripMenuItem.PerformClick(), dialog =>
+				{
+					dialog.AddFile(Path.Combine(library.Root, "gear.dwg"));
+					dialog.butOK.PerformClick();
+				});
+				Select(form, "GP-5");
+				var editor = Field<EditModelProperties>(form, "EditModelPropertiesctl");
+				Assert.Equal(new[] { "gear.dwg" }, ((LinkedDocuments)editor.PropGridCADFiles.SelectedObject).Select(file => file.FileName));
+				ModelPickerTests.WithDialog<ManageModelData>(() => form.RemoveCADFilesStripMenuItem.PerformClick());
+				using (var data = new ComponentData("", null, 0))
+				using (var geometry = new HyDrawDataManagerForApp.GeometryData())
+					Assert.Empty(geometry.GetLinkDataByModelCodeID(data.getModelCodeIDbyModelCode("GP-5")).Rows);
+			}
+		}
+
+		[Fact]
+		public void Models_ImportedFromAWorkbook_ShowInTheList()
+		{
+			string file = Path.Combine(library.Root, "import.xlsx");
+			using (var workbook = new ClosedXML.Excel.XLWorkbook())
+			{
+				var sheet = workbook.Worksheets.Add("Sheet1");
+				string[][] rows = { new[] { "Component Types", "Model Code", "Base Model", "Description", "Manufacturer" }, new[] { "Pump", "GP-7", "GP", "Gear pump", "Acme" }, new[] { "Pump", "GP-8", "GP", "Gear pump", "Acme" } };
+				for (int row = 0; row < rows.Length; row++)
+					for (int column = 0; column < rows[row].Length; column++)
+						sheet.Cell(row + 1, column + 1).Value = rows[row][column];
+				workbook.SaveAs(file);
+			}
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				ModelPickerTests.WithDialog<HyDraw_ImportModelData.ImportfromExcel>(() => form.ImportModelData.PerformClick(), dialog =>
+				{
+					dialog.txtFile.Text = file;
+					dialog.butImport.PerformClick();
+				});
+				string[] codes = form.DGVModelProperties.Rows.Cast<DataGridViewRow>().Select(row => Convert.ToString(row.Cells["ModelCode"].Value)).ToArray();
+				Assert.Contains("GP-7", codes);
+				Assert.Contains("GP-8", codes);
+			}
+		}
 	}
 }
