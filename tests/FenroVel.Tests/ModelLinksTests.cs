@@ -66,6 +66,49 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void ExportToExcel_WritesEveryModel_WithItsLinkedDocuments()
+		{
+			string path = Path.Combine(library.Root, "parts.xlsx");
+			using (var data = new ComponentData("", null, 0))
+				data.InsertDocsLink(data.getModelCodeIDbyModelCode("GP-5"), data.GetDocumentID("drawing.pdf"), 0, 0);
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				var timer = new Timer { Interval = 100 };
+				timer.Tick += (sender, e) =>
+				{
+					Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+					if (top is ExportToExcelLinkedItems items)
+					{
+						items.chkLinkedDoc.Checked = true;
+						items.butOK.PerformClick();
+					}
+					else if (top != null && top.Text == new ResManager().GetString("SavePartsList"))
+					{
+						// Mono's save dialog: its file name box, then Save.
+						Control[] all = Descendants(top).ToArray();
+						all.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+						all.OfType<Button>().First(button => button.Text.Replace("&", "") == "Save").PerformClick();
+					}
+					else if (top != null && top.Modal && !(top is ManageModelData))
+						top.Close();
+				};
+				timer.Start();
+				try { form.ExporttoExcel.PerformClick(); } finally { timer.Stop(); }
+			}
+			using (var workbook = new ClosedXML.Excel.XLWorkbook(path))
+			{
+				var rows = workbook.Worksheet(1).RowsUsed().Select(row => row.Cells().Select(cell => cell.GetString()).ToArray()).ToArray();
+				Assert.Equal(new[] { "Component Types", "Model Code" }, rows[0].Take(2));
+				Assert.Subset(new System.Collections.Generic.HashSet<string>(rows.Skip(1).Select(row => row[1])), new System.Collections.Generic.HashSet<string> { "DV-100", "DV-200", "GP-5" });
+				Assert.EndsWith("drawing.pdf", rows.Single(row => row[1] == "GP-5").Last());
+			}
+		}
+
+		private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+			control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+
+		[Fact]
 		public void Documents_AreLinkedToTheSelectedModels_OrderedInTheEditor_AndRemoved()
 		{
 			using (var form = new ManageModelData(true, false))
