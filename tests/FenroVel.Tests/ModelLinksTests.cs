@@ -74,27 +74,12 @@ namespace FenroVel.Tests
 			using (var form = new ManageModelData(true, false))
 			{
 				form.Show();
-				var timer = new Timer { Interval = 100 };
-				timer.Tick += (sender, e) =>
+				SaveThrough(() => form.ExporttoExcel.PerformClick(), path, top =>
 				{
-					Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
-					if (top is ExportToExcelLinkedItems items)
-					{
-						items.chkLinkedDoc.Checked = true;
-						items.butOK.PerformClick();
-					}
-					else if (top != null && top.Text == new ResManager().GetString("SavePartsList"))
-					{
-						// Mono's save dialog: its file name box, then Save.
-						Control[] all = Descendants(top).ToArray();
-						all.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-						all.OfType<Button>().First(button => button.Text.Replace("&", "") == "Save").PerformClick();
-					}
-					else if (top != null && top.Modal && !(top is ManageModelData))
-						top.Close();
-				};
-				timer.Start();
-				try { form.ExporttoExcel.PerformClick(); } finally { timer.Stop(); }
+					var items = (ExportToExcelLinkedItems)top;
+					items.chkLinkedDoc.Checked = true;
+					items.butOK.PerformClick();
+				});
 			}
 			using (var workbook = new ClosedXML.Excel.XLWorkbook(path))
 			{
@@ -103,6 +88,52 @@ namespace FenroVel.Tests
 				Assert.Subset(new System.Collections.Generic.HashSet<string>(rows.Skip(1).Select(row => row[1])), new System.Collections.Generic.HashSet<string> { "DV-100", "DV-200", "GP-5" });
 				Assert.EndsWith("drawing.pdf", rows.Single(row => row[1] == "GP-5").Last());
 			}
+		}
+
+		[Fact]
+		public void ExportToXml_WritesEveryModel_WithTheColumnsOfTheXmlSettings()
+		{
+			string path = Path.Combine(library.Root, "models.xml");
+			var settings = new SearchCriteria();
+			foreach (string column in new[] { "ModelCode", "Description" })
+				settings.AddProperty(new oPropertyy { InternalName = column });
+			string folder = new HyDrawLibraryManager_Utility.CUtility().LocalSettingsPath;
+			Directory.CreateDirectory(folder);
+			using (var file = File.Create(Path.Combine(folder, "ExportXMLSettings.xml")))
+				new System.Xml.Serialization.XmlSerializer(typeof(SearchCriteria)).Serialize(file, settings);
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				SaveThrough(() => form.ExporttoXML1.PerformClick(), path, null);
+			}
+			var models = System.Xml.Linq.XDocument.Load(path).Root.Elements().ToArray();
+			Assert.Subset(new System.Collections.Generic.HashSet<string>(models.Select(model => model.Elements().First().Value)), new System.Collections.Generic.HashSet<string> { "DV-100", "DV-200", "GP-5" });
+			Assert.All(models, model => Assert.Equal(2, model.Elements().Count()));
+		}
+
+		/// <summary>Clicks, then answers the program's own dialog with <paramref name="drive"/>, saves to <paramref name="path"/> in Mono's save dialog and closes message boxes.</summary>
+		private static void SaveThrough(Action click, string path, Action<Form> drive)
+		{
+			var timer = new Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+				if (top == null || !top.Modal)
+					return;
+				Control[] all = Descendants(top).ToArray();
+				Button save = all.OfType<Button>().FirstOrDefault(button => button.Text.Replace("&", "") == "Save");
+				if (top.GetType().Assembly == typeof(ManageModelData).Assembly)
+					drive(top);
+				else if (save != null)
+				{
+					all.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+					save.PerformClick();
+				}
+				else
+					top.Close();
+			};
+			timer.Start();
+			try { click(); } finally { timer.Stop(); }
 		}
 
 		private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
