@@ -60,10 +60,11 @@ namespace FenroVel
 			string subSystems = Path.Combine(root, "SubSystems");
 			Directory.CreateDirectory(Path.Combine(symbols, "Symbols"));
 			Directory.CreateDirectory(Path.Combine(subSystems, "Symbols", "GIF"));
-			MakeAccessDatabase(Path.Combine(data, "HyDrawData.mdb"), "HyDrawData.sql");
-			MakeAccessDatabase(Path.Combine(data, "ComponentData.mdb"), "ComponentData.sql");
-			MakeAccessDatabase(Path.Combine(symbols, "MenuData", SymbolMenuDatabase), "MenuData.sql");
-			MakeAccessDatabase(Path.Combine(subSystems, "MenuData", "SubsystemData.mdb"), "SubsystemData.sql");
+			string provider = new CUtility().AccessProvider;
+			MakeAccessDatabase(provider, Path.Combine(data, "HyDrawData.mdb"), "HyDrawData.sql");
+			MakeAccessDatabase(provider, Path.Combine(data, "ComponentData.mdb"), "ComponentData.sql");
+			MakeAccessDatabase(provider, Path.Combine(symbols, "MenuData", SymbolMenuDatabase), "MenuData.sql");
+			MakeAccessDatabase(provider, Path.Combine(subSystems, "MenuData", "SubsystemData.mdb"), "SubsystemData.sql");
 		}
 
 		/// <summary>
@@ -72,27 +73,22 @@ namespace FenroVel
 		/// </summary>
 		public static void MakeSqlCatalogs(string server, string user, string password)
 		{
-			string master = SqlConnectionString(server, "master", user, password);
-			MakeSqlCatalog(master, SqlConnectionString(server, SqlCatalog, user, password), SqlCatalog, "HyDrawData.sql", "ComponentData.sql");
-			foreach (string catalog in new[] { Path.GetFileNameWithoutExtension(SymbolMenuDatabase), SqlParentCatalog })
-				MakeSqlCatalog(master, SqlConnectionString(server, catalog, user, password), catalog, "MenuData.sql");
-			MakeSqlCatalog(master, SqlConnectionString(server, "SubsystemData", user, password), "SubsystemData", "SubsystemData.sql");
-		}
-
-		private static string SqlConnectionString(string server, string catalog, string user, string password)
-		{
 			var builder = new OleDbConnectionStringBuilder();
 			builder.Provider = new CUtility().SQLProvider;
 			builder.DataSource = server;
-			builder["Initial Catalog"] = catalog;
 			builder["User ID"] = user;
 			builder["Password"] = password;
-			return builder.ConnectionString;
+			MakeSqlCatalog(builder, SqlCatalog, "HyDrawData.sql", "ComponentData.sql");
+			MakeSqlCatalog(builder, Path.GetFileNameWithoutExtension(SymbolMenuDatabase), "MenuData.sql");
+			MakeSqlCatalog(builder, SqlParentCatalog, "MenuData.sql");
+			MakeSqlCatalog(builder, "SubsystemData", "SubsystemData.sql");
 		}
 
-		private static void MakeSqlCatalog(string master, string connectionString, string catalog, params string[] scripts)
+		/// <summary>Creates the catalog on the server <paramref name="builder"/> names, unless it is there, and runs the scripts in it.</summary>
+		private static void MakeSqlCatalog(OleDbConnectionStringBuilder builder, string catalog, params string[] scripts)
 		{
-			using (var conn = new OleDbConnection(master))
+			builder["Initial Catalog"] = "master";
+			using (var conn = new OleDbConnection(builder.ConnectionString))
 			{
 				conn.Open();
 				var exists = new OleDbCommand("SELECT count(*) FROM sys.databases WHERE name = ?", conn);
@@ -101,16 +97,17 @@ namespace FenroVel
 					return;
 				new OleDbCommand("CREATE DATABASE [" + catalog + "]", conn).ExecuteNonQuery();
 			}
+			builder["Initial Catalog"] = catalog;
 			foreach (string script in scripts)
-				RunScript(connectionString, script);
+				RunScript(builder.ConnectionString, script);
 		}
 
-		private static void MakeAccessDatabase(string path, string script)
+		private static void MakeAccessDatabase(string provider, string path, string script)
 		{
 			Directory.CreateDirectory(Path.GetDirectoryName(path));
 			// An empty file is an empty database to the engine.
 			File.WriteAllBytes(path, new byte[0]);
-			RunScript("Provider=" + new CUtility().AccessProvider + ";Data Source=" + path, script);
+			RunScript("Provider=" + provider + ";Data Source=" + path, script);
 		}
 
 		/// <summary>Runs a schema script: statements end with ';' at the end of a line, '--' lines are comments.</summary>

@@ -8,9 +8,9 @@ namespace FenroVel
 	static class Program
 	{
 		/// <summary>
-		/// Makes the default library and puts the upgrade's data files in place if they are not there yet, gives every screen the shared resource
-		/// manager (each constructor translates its captions through it), reads the library list of
-		/// the chosen library and runs the main window.
+		/// Makes the default library and puts the upgrade's data files in place if they are not there
+		/// yet, gives every screen the shared resource manager (each constructor translates its
+		/// captions through it), reads the library list of the chosen library and runs the main window.
 		/// </summary>
 		[STAThread]
 		static void Main()
