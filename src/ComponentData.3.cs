@@ -463,12 +463,7 @@ namespace FenroVel
                 strQuery = AddSearchByInQuery(ModelFamily, "BaseModel", strQuery, true, false);
 
             if (!string.IsNullOrEmpty(PartNumber))
-            {
-                // The processed part number is kept in the parameter and is reused as is in the
-                // retry.
-                PartNumber = ProcessModelCode(PartNumber, true);
-                strQuery += " and PartNumber Like '" + PartNumber + "%'";
-            }
+                strQuery = AddSearchByInQuery(PartNumber, "PartNumber", strQuery, true, false);
 
             var oDT = FillUsingAdapterAndReturnDataTable(strQuery, "ComponentData");
             // A model code or family holding anything but letters and digits always forces the
@@ -485,7 +480,7 @@ namespace FenroVel
                 if (!string.IsNullOrEmpty(ModelFamily))
                     strQuery = AddSearchByInQuery(ModelFamily, "BaseModel", strQuery, false, false);
                 if (!string.IsNullOrEmpty(PartNumber))
-                    strQuery = strQuery + " and PartNumber Like '" + PartNumber + "%'";
+                    strQuery = AddSearchByInQuery(PartNumber, "PartNumber", strQuery, false, false);
                 oDT = FillUsingAdapterAndReturnDataTable(strQuery, "ComponentData");
             }
 

@@ -8,7 +8,8 @@ namespace FenroVel
 {
 	/// <summary>
 	/// Picks the model or design property shown in one slot of a display format (DisplayPropertyCtl's
-	/// "..." buttons), from the component, external port or connection line properties by item type.
+	/// "..." buttons), from the component, external port or connection line properties marked available
+	/// for display, by item type.
 	/// The library keeps no geometry mark on a property; the callers pass SelectOnlyGeometry true for
 	/// exactly the slots that may be emptied, and those are offered "None", which clears the slot.
 	/// </summary>
@@ -58,7 +59,7 @@ namespace FenroVel
 		private void PopulateList()
 		{
 			lbProperties.Items.Clear();
-			DataTable oTable = rbDesignProperty.Checked ? mvarDataObject.GetDesignProperties() : mvarDataObject.GetProperties();
+			DataTable oTable = rbDesignProperty.Checked ? mvarDataObject.GetDisplayableDesignProperties() : mvarDataObject.GetDisplayableModelProperties();
 			foreach (DataRow row in oTable.Rows)
 				lbProperties.Items.Add(row["DisplayName"].ToString());
 			if (mvarOfferNone)

@@ -205,19 +205,38 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
-		public void SelectPropertyToDisplay_OffersNoneOnlyForSlotsThatMayBeEmptied_AndListsDesignProperties()
+		public void SelectPropertyToDisplay_ListsOnlyPropertiesAvailableForDisplay_AndOffersNoneOnlyForSlotsThatMayBeEmptied()
 		{
+			using (var form = Shown(new ComponentModelProperties()))
+			{
+				foreach (var (name, display) in new[] { ("Bore Size", true), ("Rod Size", false) })
+				{
+					form.tsbNewModelProp.PerformClick();
+					form.TxtModelPropName.Text = name;
+					form.ChkModelPropdisplay.Checked = display;
+					form.tsbSaveModelProp.PerformClick();
+				}
+				form.Dispose();
+			}
+			string designProperty, hiddenDesignProperty, message = "";
 			using (var data = new ComponentData(""))
-				data.InsertDesignProperty("Text");
+			{
+				designProperty = data.InsertDesignProperty("Text");
+				hiddenDesignProperty = data.InsertDesignProperty("Text");
+				Assert.True(data.UpdateDesignPropertyAttributes(data.GetDesignPropertyInternalName(designProperty), "", true, "Text", "", "", "", 0, ref message));
+			}
 			using (var picker = Shown(new SelectPropertyToDisplay(true, EnumItemType.Component_Type, false)))
 			{
+				var offered = picker.lbProperties.Items.Cast<string>();
 				Assert.Equal("None", picker.lbProperties.Items[0]);
-				Assert.Contains("Model Code", picker.lbProperties.Items.Cast<string>());
+				Assert.Contains("Bore Size", offered);
+				Assert.DoesNotContain("Rod Size", offered);
 				picker.rbDesignProperty.Checked = true;
-				picker.lbProperties.SelectedIndex = picker.lbProperties.Items.Count - 1;
+				Assert.DoesNotContain(hiddenDesignProperty, picker.lbProperties.Items.Cast<string>());
+				picker.lbProperties.SelectedItem = designProperty;
 				picker.butOK.PerformClick();
 				Assert.True(picker.isDesignProperty);
-				Assert.NotEqual("None", picker.SelcectedProperty);
+				Assert.Equal(designProperty, picker.SelcectedProperty);
 			}
 			using (var picker = Shown(new SelectPropertyToDisplay(false, EnumItemType.Component_Type, false)))
 				Assert.DoesNotContain("None", picker.lbProperties.Items.Cast<string>());

@@ -88,6 +88,31 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void Models_AreFilteredByPartNumber_PastItsSeparators()
+		{
+			using (var data = new ComponentData("", null, 0))
+			{
+				data.InsertComponentType("Relief Valve", 0, "RV", true, 1, false);
+				foreach (string[] m in new[] { new[] { "RV-100", "PN-1001" }, new[] { "RV-200", "PN-2002" } })
+				{
+					var model = new Properties();
+					foreach (string[] p in new[] { new[] { "ModelCode", m[0] }, new[] { "Manufacturer", "Acme" }, new[] { "Description", m[0] }, new[] { "BaseModel", "RV" }, new[] { "PartNumber", m[1] } })
+						model.AddProperty(new PropertySpec { InternalName = p[0], Name = p[0], Value = p[1] });
+					data.InsertCompData(model, data.GetCompTypeIDFromCompType("Relief Valve", 1), 1, HyDrawSystem.Utilities.EnumUnitType.Metric);
+				}
+			}
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				form.cmbCompTypeSearch.SelectedItem = "Relief Valve";
+				form.TxtPartNumber.Text = "PN";
+				Assert.Equal(new[] { "RV-100", "RV-200" }, Codes(form));
+				form.TxtPartNumber.Text = "PN-2";
+				Assert.Equal(new[] { "RV-200" }, Codes(form));
+			}
+		}
+
+		[Fact]
 		public void Model_IsAdded_Edited_Retyped_AndDeleted_AndTheRequiredDataAndCodeChecksRefuse()
 		{
 			using (var form = new ManageModelData(true, false))
