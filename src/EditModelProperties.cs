@@ -573,7 +573,7 @@ namespace FenroVel
         private void PropGridDocuments_FetchButtonClick(object sender, EventArgs e)
         {
             FLinkDocument.SetResourceManager(resManager);
-            var oFLinkDocument = new FLinkDocument();
+            using var oFLinkDocument = new FLinkDocument();
             if (oFLinkDocument.ShowDialog() == DialogResult.OK)
             {
                 var LinkedDoc = oFLinkDocument.SelectedFileName;
@@ -764,7 +764,7 @@ namespace FenroVel
         private void PropGridCADFiles_FetchButtonClick(object sender, EventArgs e)
         {
             HyDrawLibraryManager_AddGeometry.fLinkCADFile.SetResourceManager(resManager);
-            var oFLinkDocument = new HyDrawLibraryManager_AddGeometry.fLinkCADFile();
+            using var oFLinkDocument = new HyDrawLibraryManager_AddGeometry.fLinkCADFile();
             if (oFLinkDocument.ShowDialog() == DialogResult.OK)
             {
                 var LinkedDoc = oFLinkDocument.SelectedCADFile;

@@ -1825,7 +1825,7 @@ namespace FenroVel
         {
             fLinkCADFile.SetResourceManager(resManager);
             // Link Cad File to a ModelCode
-            var frm = new HyDrawLibraryManager_AddGeometry.fLinkCADFile();
+            using var frm = new HyDrawLibraryManager_AddGeometry.fLinkCADFile();
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 var oCADGeometry = new HyDrawDataManagerForApp.GeometryData();
@@ -1916,7 +1916,7 @@ namespace FenroVel
         {
             // Link Document to a ModelCode
             FLinkDocument.SetResourceManager(resManager);
-            var frm = new FLinkDocument();
+            using var frm = new FLinkDocument();
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 var SelectedFile = frm.SelectedFileName;

@@ -104,8 +104,8 @@ namespace FenroVel
 			PanelEdit.Enabled = true;
 			TxtPropName.Text = Conversions.ToString(row.Cells[0].Value);
 			TxtPropName.Tag = TxtPropName.Text;
-			cmbPropDataType.Text = Conversions.ToString(row.Cells[1].Value);
 			cmbUnitCategory.Tag = Conversions.ToString(row.Cells[2].Value);
+			cmbPropDataType.Text = Conversions.ToString(row.Cells[1].Value);
 			cmbUnitCategory.Text = Conversions.ToString(cmbUnitCategory.Tag);
 			txtPropUnit.Text = Conversions.ToString(row.Cells[3].Value);
 			ChkPropdisplay.Checked = Conversions.ToBoolean(row.Cells[4].Value);
