@@ -112,13 +112,18 @@ HostExample erp <workbook> <query>";
 				case "save":
 					Properties model = data.GetPropertiesInsertSymbol(type, application, Unit);
 					Fill(model, args.Skip(3).ToArray());
-					Console.WriteLine("InsertCompData: " + data.InsertCompData(model, typeID, applicationID, Unit, true, new CUtility().UseSQLLibrary));
+					int modelCodeID = data.getModelCodeIDbyModelCode(args[3]);
+					string message = "";
+					bool useSQL = new CUtility().UseSQLLibrary;
+					Console.WriteLine(modelCodeID == 0
+						? "InsertCompData: " + data.InsertCompData(model, typeID, applicationID, Unit, true, useSQL)
+						: "UpdateComponentData: " + data.UpdateComponentData(model, modelCodeID, ref message, Unit, true, useSQL) + " " + message);
 					break;
 				case "save-wcf":
 					PropertySpec[] specs = data.GetPropertiesInsertSymbolWCF(type, application, Unit);
 					Fill(specs, args.Skip(3).ToArray());
-					int modelCodeID = data.getModelCodeIDbyModelCode(args[3]);
-					string message = "";
+					modelCodeID = data.getModelCodeIDbyModelCode(args[3]);
+					message = "";
 					Console.WriteLine(modelCodeID == 0
 						? "InsertCompDataWCF: " + data.InsertCompDataWCF(specs, typeID, applicationID, Unit)
 						: "UpdateComponentDataWCF: " + data.UpdateComponentDataWCF(specs, modelCodeID, ref message, Unit) + " " + message);

@@ -184,7 +184,7 @@ namespace FenroVel.Tests
 				form.Show();
 				Assert.False(form.PanelOKCancel.Visible);
 				DataGridViewRow[] rows = form.DGVProperties.Rows.Cast<DataGridViewRow>().ToArray();
-				Assert.Equal(0, form.DGVProperties.SelectedRows.Count);
+				Assert.Empty(form.DGVProperties.SelectedRows);
 				rows.Single(row => (string)row.Cells[0].Value == "Bend Radius 2").Selected = true;
 				Assert.True(form.butDelete.Enabled && form.cmbPropDataType.Enabled);
 				Assert.Equal(("Number", "Length"), (form.cmbPropDataType.Text, form.cmbUnitCategory.Text));

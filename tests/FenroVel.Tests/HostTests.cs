@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using HyDrawLibraryManager_Utility;
@@ -331,6 +332,17 @@ namespace FenroVel.Tests
 				int fitting = data.GetCompTypeIDFromCompType("Fitting", Hydraulic);
 				Assert.Equal(new[] { fitting, fitting }, new[] { "GE10L", "GE12L" }.Select(code => data.GetCompTypeIdByModelCodeID(data.getModelCodeIDbyModelCode(code).ToString())).ToArray());
 			}
+		}
+
+		[Fact]
+		public void TheExamplesSave_OfACodeThatExists_UpdatesItsRow()
+		{
+			var main = Assembly.Load("HostExample").GetType("HostExample").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+			foreach (string partNumber in new[] { "R-1", "R-2" })
+				Assert.Equal(0, main.Invoke(null, new object[] { new[] { "save", "Miscellaneous Symbols", "DV_4_3", "4WE10G", "Bosch", "4/3 valve", "4WE10", "PartNumber=" + partNumber } }));
+			Assert.Single(Query(Path.Combine(library.Root, "Data", "ComponentData.mdb"), "SELECT * FROM Components WHERE ModelCode = '4WE10G'").Rows);
+			using (var data = new ComponentData())
+				Assert.Equal("R-2", data.GetModelPropertiesForApplicationNew("4WE10G", Metric).Item("PartNumber").Value);
 		}
 
 		[Fact]
