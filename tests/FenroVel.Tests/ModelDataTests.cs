@@ -32,13 +32,16 @@ namespace FenroVel.Tests
 				data.InsertComponentType("Pump", 0, "P", true, 1, false);
 				data.InsertComponentType("Fitting", 0, "F", false, 1, false);
 				foreach (string[] m in new[] { new[] { "Valve", "DV-100", "Acme" }, new[] { "Valve", "DV-200", "Bolt Co" }, new[] { "Valve", "CV-10", "Acme" }, new[] { "Pump", "GP-5", "Acme" }, new[] { "Fitting", "FT-1", "Acme" } })
-				{
-					var model = new Properties();
-					foreach (string[] p in new[] { new[] { "ModelCode", m[1] }, new[] { "Manufacturer", m[2] }, new[] { "Description", m[1] + " desc" }, new[] { "BaseModel", m[1].Substring(0, 2) } })
-						model.AddProperty(new PropertySpec { InternalName = p[0], Name = p[0], Value = p[1] });
-					data.InsertCompData(model, data.GetCompTypeIDFromCompType(m[0], 1), 1, HyDrawSystem.Utilities.EnumUnitType.Metric);
-				}
+					InsertModel(data, m[0], ("ModelCode", m[1]), ("Manufacturer", m[2]), ("Description", m[1] + " desc"), ("BaseModel", m[1].Substring(0, 2)));
 			}
+		}
+
+		private static void InsertModel(ComponentData data, string type, params (string Name, string Value)[] properties)
+		{
+			var model = new Properties();
+			foreach (var (name, value) in properties)
+				model.AddProperty(new PropertySpec { InternalName = name, Name = name, Value = value });
+			data.InsertCompData(model, data.GetCompTypeIDFromCompType(type, 1), 1, HyDrawSystem.Utilities.EnumUnitType.Metric);
 		}
 
 		private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Any).GetValue(owner);
@@ -94,12 +97,7 @@ namespace FenroVel.Tests
 			{
 				data.InsertComponentType("Relief Valve", 0, "RV", true, 1, false);
 				foreach (string[] m in new[] { new[] { "RV-100", "PN-1001" }, new[] { "RV-200", "PN-2002" } })
-				{
-					var model = new Properties();
-					foreach (string[] p in new[] { new[] { "ModelCode", m[0] }, new[] { "Manufacturer", "Acme" }, new[] { "Description", m[0] }, new[] { "BaseModel", "RV" }, new[] { "PartNumber", m[1] } })
-						model.AddProperty(new PropertySpec { InternalName = p[0], Name = p[0], Value = p[1] });
-					data.InsertCompData(model, data.GetCompTypeIDFromCompType("Relief Valve", 1), 1, HyDrawSystem.Utilities.EnumUnitType.Metric);
-				}
+					InsertModel(data, "Relief Valve", ("ModelCode", m[0]), ("Manufacturer", "Acme"), ("Description", m[0]), ("BaseModel", "RV"), ("PartNumber", m[1]));
 			}
 			using (var form = new ManageModelData(true, false))
 			{
