@@ -517,6 +517,7 @@ namespace FenroVel
                     {
                         lblResultStatus.Text = resManager.GetString("ThereIsNoModelToDisplay");
                         lblResultStatus.Visible = true;
+                        lblResultStatus.BringToFront();
                         ModelPageView.Visible = false;
                     }
                 }

@@ -107,6 +107,8 @@ namespace FenroVel.Tests
 				Assert.Equal(new[] { "RV-100", "RV-200" }, Codes(form));
 				form.TxtPartNumber.Text = "PN-2";
 				Assert.Equal(new[] { "RV-200" }, Codes(form));
+				form.TxtPartNumber.Text = "zzz";
+				Assert.Equal(0, form.SplitContainer2.Panel1.Controls.GetChildIndex(form.lblResultStatus));
 			}
 		}
 
