@@ -35,6 +35,8 @@ HostExample erp <workbook> <query>";
 			return 1;
 		}
 		Application.EnableVisualStyles();
+		DefaultLibrary.MakeIfMissing();
+		DefaultLibrary.InstallMigrationFiles();
 		var resManager = new ResManager();
 		EditSymbolProperties.SetResourceManager(resManager);
 		EditComponentType.SetResourceManager(resManager);
