@@ -284,15 +284,15 @@ namespace FenroVel
 
                 cmbCompType.Items.Clear();
                 cmbCompType.Items.Add(resManager.GetString("AllComponentTypes"));
-                // A null table leaves only the "all" entry, but DTCompType is still disposed
-                // below.
+                // A null table leaves only the "all" entry; DTCompType is disposed below only
+                // when it is not null.
                 if(DTCompType is not null){ 
                     for (int i = 0, loopTo = DTCompType.Rows.Count - 1; i <= loopTo; i++)
                         cmbCompType.Items.Add(DTCompType.Rows[i]["ComponentType"]);
                 }
                 cmbCompType.SelectedIndex = 0;
 
-                DTCompType.Dispose();
+                DTCompType?.Dispose();
                 DTCompType = null;
                 FenroVel.My.MySettingsProperty.Settings.AccessoryChecked = true;
                 FenroVel.My.MySettingsProperty.Settings.Save();
