@@ -155,7 +155,7 @@ namespace FenroVel
         private void butOK_Click(System.Object sender, System.EventArgs e)
         {
             int selectedPrpID = 0;
-            if (rbBelowSelProp.Checked && mvarPropIDNameColl.Contains(lbProperties.SelectedItem.ToString()))
+            if (rbBelowSelProp.Checked && lbProperties.SelectedItem is object && mvarPropIDNameColl.Contains(lbProperties.SelectedItem.ToString()))
                 selectedPrpID = Microsoft.VisualBasic.CompilerServices.Conversions.ToInteger(mvarPropIDNameColl[lbProperties.SelectedItem.ToString()]);
 
             for (int i = 0, loopTo = chkListComponentType.Items.Count - 1; i <= loopTo; i++)
