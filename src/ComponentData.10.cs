@@ -29,7 +29,7 @@ namespace FenroVel
 			string TableName = name;
 			string LinkedTableName = "Component" + TableName;
 			int PropertyTypeIndex = mvarHyDrawGenData.GetPropDataTypeID(DataType);
-			int UnitIndex = mvarHyDrawGenData.GetUnitID(string.Empty);
+			int UnitIndex = UnitCategoryID;
 			if (DataType == "Text")
 				DataType = MComponent.GetDataType("TEXT(100)");
 			else if (DataType == "Yes/No")
@@ -135,6 +135,8 @@ namespace FenroVel
 
 			if (DataType == "Text")
 				DataType = MComponent.GetDataType("TEXT(100)");
+			else if (DataType == "Yes/No")
+				DataType = MComponent.GetDataType("LOGICAL");
 			strStatement = "Update  Properties set TableName = '" + name + "' , LinkedTableName = 'Component" + name + "' Where InternalName = '" + name + "'";
 			if (CommandExicuteNonQuery(strStatement, ole_trans))
 			{
