@@ -438,7 +438,7 @@ public partial class ComponentData : IDisposable
     {
         string SQLStmt;
         SQLStmt = "Select FileName,DocumentSubFolders.FolderName,DocumentMainFolders.FolderPath  From Document,DocumentSubFolders,DocumentMainFolders";
-        SQLStmt = SQLStmt + " Where Document.SubFolderID = DocumentSubFolders.subFolderID And DocumentSubFolders.subFolderID = DocumentMainFolders.FolderID  and Document.DocumentID = " + documentID.ToString();
+        SQLStmt = SQLStmt + " Where Document.SubFolderID = DocumentSubFolders.subFolderID And DocumentSubFolders.FolderID = DocumentMainFolders.FolderID  and Document.DocumentID = " + documentID.ToString();
         OleDbDataReader oDataReader = GetDataReaderReader(SQLStmt);
         string[] Result_Array = null;
         string oPath = string.Empty;
@@ -447,7 +447,7 @@ public partial class ComponentData : IDisposable
             int index = 1;
             while (oDataReader.Read())
             {
-                Array.Resize(ref Result_Array, index + 1);
+                Array.Resize(ref Result_Array, index);
                 oPath = oDataReader["FolderPath"].ToString();
                 oPath = oPath + @"\" + oDataReader["FolderName"].ToString();
                 oPath = oPath + @"\" + oDataReader["FileName"].ToString();
@@ -489,6 +489,7 @@ public partial class ComponentData : IDisposable
         }
         catch (Exception ex)
         {
+            oDataReader?.Close();
             return string.Empty;
         }
     }
@@ -962,7 +963,7 @@ public partial class ComponentData : IDisposable
     public int GetApplicationIDFromComponentType(string ComponentType)
     {
         string SQLStmt;
-        SQLStmt = "Select ApplicationID From ComponentTypes Where ComponentType =" + ComponentType;
+        SQLStmt = "Select ApplicationID From ComponentTypes Where ComponentType =" + MComponent.AddQuotes(ComponentType);
         return GetIntegerValueUsingCommandExecuteScalar(SQLStmt);
     }
     public int GetCompTypeIDFromCompType(string compType, int ApplicationID)
