@@ -212,7 +212,7 @@ namespace FenroVel
         public bool IsPropertyLinkedToComponentType(string ComponentType, int PropertyID, int ApplicationID)
         {
             int intComptypeID = GetCompTypeIDFromCompType(ComponentType, ApplicationID);
-            string SQLText = "Select Count(*) From ComponentProperties where  ComponentTypeID =" + intComptypeID + "and PropertyID =" + PropertyID;
+            string SQLText = "Select Count(*) From ComponentProperties where  ComponentTypeID =" + intComptypeID + " and PropertyID =" + PropertyID;
             int i = GetIntegerValueUsingCommandExecuteScalar(SQLText);
 
             if (i == 0)
@@ -1000,7 +1000,7 @@ namespace FenroVel
                     // When there is no name clash, the sub-folder rows are re-parented by changing
                     // their FolderID, and their SubFolderIDs do not change. Documents therefore
                     // need no update in this case.
-                    string strSQL = "Update DocumentSubFolders set FolderID=" + intRootFolderID + " Where FolderID=" + intOldRootFoderID;
+                    string strSQL = "Update DocumentSubFolders set FolderID=" + intRootFolderID + " Where SubFolderID=" + GetDocSubFolderID(strSubFolder, intOldRootFoderID);
                     TransactedCommandExicuteNonQuery(strSQL);
                 }
             }
