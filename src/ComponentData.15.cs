@@ -151,7 +151,7 @@ namespace FenroVel
             // PropertyID and the formatting fields can change, but the position cannot. Quotes in
             // Prefix and Suffix are doubled, and a null one becomes an empty string.
             if (MComponent.UseSQLLibrary)
-                sQuery = "Update DisplayPropertyInfo Set PropertyID = " + PropertyID.ToString() + ",isDesignProperty =" + MComponent.GetBooleanValue(isDesignProp).ToString() + ",Prefix ='" + Prefix?.Replace("'", "''") + "',Suffix ='" + Suffix?.Replace("'", "''") + "',ShowUnit =" + MComponent.GetBooleanValue(ShowUnit) + " where DisplayPropID = " + displayPropID.ToString() + " and PropIndex =" + PropIndex.ToString(); 
+                sQuery = "Update DisplayPropertyInfo Set PropertyID = " + PropertyID.ToString() + ",isDesignProperty =" + MComponent.GetBooleanValue(isDesignProp).ToString() + ",Prefix =N'" + Prefix?.Replace("'", "''") + "',Suffix =N'" + Suffix?.Replace("'", "''") + "',ShowUnit =" + MComponent.GetBooleanValue(ShowUnit) + " where DisplayPropID = " + displayPropID.ToString() + " and PropIndex =" + PropIndex.ToString(); 
             else
                 sQuery = "Update DisplayPropertyInfo Set PropertyID = " + PropertyID.ToString() + ",isDesignProperty =" + MComponent.GetBooleanValue(isDesignProp).ToString() + ",Prefix ='" + Prefix?.Replace("'", "''") + "',Suffix ='" + Suffix?.Replace("'", "''") + "',ShowUnit =" + MComponent.GetBooleanValue(ShowUnit) + " where DisplayPropID = " + displayPropID.ToString() + " and PropIndex =" + PropIndex.ToString(); 
             return TransactedCommandExicuteNonQuery(sQuery,"");
@@ -461,6 +461,8 @@ namespace FenroVel
                 }
             }
 
+            if (dt.Rows.Count == 0)
+                sConstraint += "NULL";
             sConstraint += ")";
             //Get the condition for the manufacturers
             if (manufacturers.Length == 1)
@@ -621,6 +623,10 @@ namespace FenroVel
                             sQuery += ",";
                         sQuery = Conversions.ToString(sQuery + col_sy[i]?.ToString());
                     }
+                }
+                else
+                {
+                    sQuery += "NULL";
                 }
 
                 sQuery += ")";
