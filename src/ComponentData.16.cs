@@ -308,7 +308,7 @@ namespace FenroVel
         {
             string strSQL = "Select ModelCode, ComponentTypeID , ComponentAccessories.Qty From Components, ComponentAccessories Where Components.ModelCodeID = ComponentAccessories.AccessoryModelCodeID And ";
             strSQL += " ComponentAccessories.ModelCodeID =" + ModelCodeID + " ";
-             strSQL += "GROUP BY Components.ComponentTypeID Having Count(Components.ComponentTypeID) >1)";
+             strSQL += "ORDER BY Components.ComponentTypeID";
             return FillUsingAdapterAndReturnDataTable(strSQL, "LinkedAccessory");
         }
 
