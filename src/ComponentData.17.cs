@@ -219,7 +219,7 @@ namespace FenroVel
                         values[j] = dt.Rows[i][j];
                     tbl1.Rows.Add(values);
                 }
-                ChangeTableValuesToCurntUnit(ref tbl1, EnumUnitType.US);
+                ChangeTableValuesToCurntUnit(ref tbl1, UnitType);
                 return tbl1;
             }
             catch (Exception ex)
