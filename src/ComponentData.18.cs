@@ -79,6 +79,9 @@ namespace FenroVel
         private DataTable FillUsingAdapterAndReturnDataTableImport(string sqlselectCommand, string TableName, string Path)
         {
             string connectionstring = "Provider=" + MComponent.outility.AccessProvider + ";Data Source=" + Path;
+            if (oConn != null) {
+                oConn.Dispose();
+            }
             oConn = new OleDbConnection(connectionstring);
             oConn.Open();
             DataTable dt = new DataTable(TableName);
@@ -360,7 +363,7 @@ namespace FenroVel
             if (InternalName.Length == 1) {
                 if (!string.IsNullOrEmpty(InternalName[0].Trim())) {
                     if (MComponent.UseSQLLibrary == true) {
-                        selectCommand = selectCommand + " InternalName = N '" + InternalName[0].Replace("'", "''") + "'";
+                        selectCommand = selectCommand + " InternalName = N'" + InternalName[0].Replace("'", "''") + "'";
                     }
                     else {
                         selectCommand = selectCommand + " InternalName='" + InternalName[0].Replace("'", "''") + "'";
@@ -498,23 +501,23 @@ namespace FenroVel
             string sqlstr = "Select ComponentTypeID";
             sqlstr = sqlstr + " from ComponentTypes";
             sqlstr = sqlstr + " where ApplicationID=" + ApplicationID;
-            sqlstr = sqlstr + " and componenttype IN(";
+            sqlstr = sqlstr + " and";
             if (CompType.Length == 1) {
                 if (!string.IsNullOrEmpty(CompType[0].Trim())) {
                     if (MComponent.UseSQLLibrary == true) {
-                        sqlstr = sqlstr + " InternalName = N '" + CompType[0].Replace("'", "''") + "'";
+                        sqlstr = sqlstr + " componenttype = N'" + CompType[0].Replace("'", "''") + "'";
                     }
                     else {
-                        sqlstr = sqlstr + " InternalName='" + CompType[0].Replace("'", "''") + "'";
+                        sqlstr = sqlstr + " componenttype='" + CompType[0].Replace("'", "''") + "'";
                     }
                 }
             }
             else if (CompType.Length > 1) {
                 if (MComponent.UseSQLLibrary == true) {
-                    sqlstr = sqlstr + " InternalName IN (N'" + (CompType[0] ?? string.Empty).Replace("'", "''") + "'";
+                    sqlstr = sqlstr + " componenttype IN (N'" + (CompType[0] ?? string.Empty).Replace("'", "''") + "'";
                 }
                 else {
-                    sqlstr = sqlstr + " InternalName IN ('" + (CompType[0] ?? string.Empty).Replace("'", "''") + "'";
+                    sqlstr = sqlstr + " componenttype IN ('" + (CompType[0] ?? string.Empty).Replace("'", "''") + "'";
                 }
                 for (int i = 1; i <= CompType.Length - 1; i++) {
                     if (MComponent.UseSQLLibrary == true) {
