@@ -432,12 +432,12 @@ namespace FenroVel
                         string sSql = "UPDATE InterfaceCavityPropertyValue SET PropertyValue='" + SqlText(oProp.Value) + "' WHERE InterfaceCavityID = " + InterfaceCavityID + " AND PropertyID =" + PropID;
                         // Each property is written in its own transacted command, not in one
                         // transaction for the whole list.
-                        functionReturnValue = TransactedCommandExicuteNonQuery(sSql);
+                        functionReturnValue &= TransactedCommandExicuteNonQuery(sSql);
                     }
                     else
                     {
                         string sSql = "INSERT INTO InterfaceCavityPropertyValue(InterfaceCavityID, PropertyID, PropertyValue) " + "VALUES(" + InterfaceCavityID + ", " + PropID + ", '" + SqlText(oProp.Value) + "')";
-                        functionReturnValue = TransactedCommandExicuteNonQuery(sSql);
+                        functionReturnValue &= TransactedCommandExicuteNonQuery(sSql);
                     }
                 }
 
@@ -806,7 +806,7 @@ namespace FenroVel
             {
                 sSql =  "SELECT Components.ComponentTypeID, ComponentTypes.ComponentType, Components.ApplicationID FROM Components INNER JOIN ComponentTypes ON ComponentTypes.ComponentTypeID = Components.ComponentTypeID WHERE Components.ModelCodeID = " + ModelCodeID;
                 DataTable dtblResult = FillUsingAdapterAndReturnDataTable(sSql, "ComponentTypeAndApplication");
-                if(dtblResult != null)
+                if(dtblResult != null && dtblResult.Rows.Count > 0)
                 {
                     // The application ID is read from the third column of the first row, and the
                     // application name is looked up from it.
