@@ -179,17 +179,20 @@ namespace FenroVel
                                 // IN(3,7)".
                                 insertClause = insertClause + selectClause + fromClause + JoinClause + " " + whereClause;
                                 insertClause += filterClause;
-                                var dtCompData = FillUsingAdapterAndReturnDataTable(insertClause, "ComponentData");
-                                System.Data.DataColumn[] Columnkey = new System.Data.DataColumn[2];
-                                Columnkey[0] = dtCompData.Columns["ModelCodeID"];
-                                // Keying every batch on ModelCodeID lets Merge line up rows of
-                                // different batches by model. Each batch's extra columns are added
-                                // beside the earlier ones instead of being appended as new rows.
-                                dtCompData.PrimaryKey = Columnkey;
-                                if (dtAll == null)
-                                    dtAll = dtCompData;
-                                else
-                                    dtAll.Merge(dtCompData, false);
+                                if (JoinClause != string.Empty)
+                                {
+                                    var dtCompData = FillUsingAdapterAndReturnDataTable(insertClause, "ComponentData");
+                                    System.Data.DataColumn[] Columnkey = new System.Data.DataColumn[2];
+                                    Columnkey[0] = dtCompData.Columns["ModelCodeID"];
+                                    // Keying every batch on ModelCodeID lets Merge line up rows of
+                                    // different batches by model. Each batch's extra columns are added
+                                    // beside the earlier ones instead of being appended as new rows.
+                                    dtCompData.PrimaryKey = Columnkey;
+                                    if (dtAll == null)
+                                        dtAll = dtCompData;
+                                    else
+                                        dtAll.Merge(dtCompData, false);
+                                }
                                 insertClause = string.Empty;
                                 selectClause = string.Empty;
                                 fromClause = string.Empty;
@@ -265,14 +268,17 @@ namespace FenroVel
 
                                 insertClause = insertClause + selectClause + fromClause + JoinClause + " " + whereClause;
                                 insertClause += filterClause;
-                                var dtCompData = FillUsingAdapterAndReturnDataTable(insertClause, "ComponentData");
-                                System.Data.DataColumn[] Columnkey = new System.Data.DataColumn[2];
-                                Columnkey[0] = dtCompData.Columns["ModelCodeID"];
-                                dtCompData.PrimaryKey = Columnkey;
-                                if (dtAll == null)
-                                    dtAll = dtCompData;
-                                else
-                                    dtAll.Merge(dtCompData, false);
+                                if (JoinClause != string.Empty)
+                                {
+                                    var dtCompData = FillUsingAdapterAndReturnDataTable(insertClause, "ComponentData");
+                                    System.Data.DataColumn[] Columnkey = new System.Data.DataColumn[2];
+                                    Columnkey[0] = dtCompData.Columns["ModelCodeID"];
+                                    dtCompData.PrimaryKey = Columnkey;
+                                    if (dtAll == null)
+                                        dtAll = dtCompData;
+                                    else
+                                        dtAll.Merge(dtCompData, false);
+                                }
                                 insertClause = string.Empty;
                                 selectClause = string.Empty;
                                 fromClause = string.Empty;
