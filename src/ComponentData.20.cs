@@ -235,6 +235,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         try
@@ -251,6 +252,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         // Add an autonumber column to the table
@@ -268,6 +270,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         // Add the new primary key
@@ -282,6 +285,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         // This reads the new column back before Commit, to confirm the upgrade can
@@ -387,6 +391,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         try
@@ -400,6 +405,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         // Add an identity column to the table
@@ -417,6 +423,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
 
                         // Add the new primary key
@@ -431,6 +438,7 @@ namespace FenroVel
                             transaction.Rollback();
                             transaction.Dispose();
                             IgnoreSortOrder = true;
+                            return;
                         }
                     }
                     // If the column already existed, the transaction is committed with no changes
@@ -617,8 +625,9 @@ namespace FenroVel
 
             foreach (DataRow dr in dtProperties.Rows)
             {
-                // Field<int> throws when UnitCategoryID is DBNull, so every property row needs a
-                // category.
+                // Rows with a null UnitCategoryID keep a null unit category and unit.
+                if (dr.IsNull("UnitCategoryID"))
+                    continue;
                 int UnitCategoryID = dr.Field<int>("UnitCategoryID");
 
                 if (dicUnitCategories.ContainsKey(UnitCategoryID))
