@@ -111,7 +111,7 @@ namespace FenroVel
                                 strSelect += "table" + index + "." + PropDisplayName;
                                 strFromPart = strFromPart + "(select * from components where components.componenttypeid in (" + CompTypeIdstr + ")) as finaltable left join" + "(select " + PropertyDataType + "." + PropInternalName + " As " + PropDisplayName + "," + foundrows[0].ItemArray[13].ToString() + ".ModelCodeId from " + PropertyDataType + " left join " + foundrows[0].ItemArray[13].ToString();
                                 strFromPart = strFromPart + " on " + PropertyDataType + "." + PropInternalName + "Id = " + foundrows[0].ItemArray[13].ToString() + "." + PropInternalName + "Id) As table" + index;
-                                strLFT += " on table" + index + "." + foundrows[0].ItemArray[13].ToString() + ".ModelCodeID =finaltable.ModelCodeID)";
+                                strLFT += " on table" + index + ".ModelCodeID =finaltable.ModelCodeID)";
                                 strEndStr = "";
                             }
                             else
@@ -222,7 +222,7 @@ namespace FenroVel
                         int loopTo1 = EndIndex - 1;
                         for (int index1 = StartIndex; index1 <= loopTo1; index1++)
                         {
-                            if (!(withBlock[index1].ToString() == "ModelCode" | withBlock[index1].ToString() == "Description" | withBlock[index1].ToString() == "BaseModel"))
+                            if (!"modelcode,description,basemodel".Split(',').Contains(withBlock[index1].ToString().ToLowerInvariant()))
                                 strFromPart += "(";
                         }
                     }
@@ -241,7 +241,7 @@ namespace FenroVel
                             int loopTo2 = EndIndex - 1;
                             for (int index1 = StartIndex; index1 <= loopTo2; index1++)
                             {
-                                if (!(withBlock1[index1].ToString() == "ModelCode" | withBlock1[index1].ToString() == "Description" | withBlock1[index1].ToString() == "BaseModel"))
+                                if (!"modelcode,description,basemodel".Split(',').Contains(withBlock1[index1].ToString().ToLowerInvariant()))
                                     strFromPart += "(";
                             }
                         }
@@ -274,7 +274,7 @@ namespace FenroVel
                                 strSelect += "table" + index + "." + PropDisplayName;
                                 strFromPart = strFromPart + "(select * from components where components.componenttypeid in (" + CompTypeIdstr + ")) as finaltable left join" + "(select " + PropertyDataType + "." + PropInternalName + " As " + PropDisplayName + "," + foundrows[0].ItemArray[13].ToString() + ".ModelCodeId from " + PropertyDataType + " left join " + foundrows[0].ItemArray[13].ToString();
                                 strFromPart = strFromPart + " on " + PropertyDataType + "." + PropInternalName + "Id = " + foundrows[0].ItemArray[13].ToString() + "." + PropInternalName + "Id) As table" + index;
-                                strLFT += " on table" + index + "." + foundrows[0].ItemArray[13].ToString() + ".ModelCodeID =finaltable.ModelCodeID)";
+                                strLFT += " on table" + index + ".ModelCodeID =finaltable.ModelCodeID)";
                                 strEndStr = "";
                             }
                             else
