@@ -216,7 +216,7 @@ namespace FenroVel
             bool boolField;
             boolField = true;
 
-            sSql = "Select * From Properties,ComponentProperties where Properties.DisplayProperty = " + MComponent.GetBooleanValue(boolField).ToString() + " And ComponentProperties.ComponentTypeId  =" + ComponentTypeID.ToString() + " order by DisplayName";
+            sSql = "Select * From Properties,ComponentProperties where Properties.DisplayProperty = " + MComponent.GetBooleanValue(boolField).ToString() + " And ComponentProperties.ComponentTypeId  =" + ComponentTypeID.ToString() + " And ComponentProperties.PropertyId=Properties.PropertyId order by DisplayName";
             return FillUsingAdapterAndReturnDataTable(sSql, "DisplayableProperties");
         }
 
@@ -235,14 +235,19 @@ namespace FenroVel
             System.Data.DataTable oDataTable;
             System.Data.DataTable oCommonProperties = new System.Data.DataTable();
             sSql = "Select ComponentTypeID From ComponentTypes where ApplicationID = " + AppID.ToString() + " And HasSymbol = " + MComponent.GetBooleanValue(true) + " order by ComponentTypeID ";
+            bool bFirstType = true;
             OleDbCommand oCommand = new OleDbCommand(sSql, oConn);
-            OleDbDataReader oDataReader = oCommand.ExecuteReader();
+            OleDbDataReader oDataReader = null;
+            try
+            {
+            oDataReader = oCommand.ExecuteReader();
             while (oDataReader.Read())
             {
                 sSql = Conversions.ToString(Operators.ConcatenateObject(Operators.ConcatenateObject("Select Properties.PropertyID , Properties.DisplayName ,Properties.InternalName From Properties INNER JOIN ComponentProperties On Properties.PropertyID=ComponentProperties.PropertyID where ComponentProperties.ComponentTypeID = ", oDataReader["ComponentTypeID"]), ""));
                 oDataTable = FillUsingAdapterAndReturnDataTable(sSql, "ModelProperties");
-                if (oCommonProperties.Rows.Count == 0)
+                if (bFirstType)
                 {
+                    bFirstType = false;
                     oCommonProperties = oDataTable;
                 }
                 else
@@ -268,6 +273,15 @@ namespace FenroVel
                 }
 
 
+            }
+            }
+            finally
+            {
+                if (oDataReader != null)
+                {
+                    oDataReader.Close();
+                }
+                oCommand.Dispose();
             }
             return oCommonProperties;
         }
@@ -381,7 +395,7 @@ namespace FenroVel
             string sSql;
             bool boolField;
             boolField = true;
-            sSql = "Select * From DesignProperties,ComponentProperties where DesignProperties.DisplayProperty = " + MComponent.GetBooleanValue(boolField).ToString() + " And ComponentProperties.ComponentTypeId  =" + ComponentTypeID.ToString() + "order by DisplayName";
+            sSql = "Select * From DesignProperties,ComponentDesignProperties where DesignProperties.DisplayProperty = " + MComponent.GetBooleanValue(boolField).ToString() + " And ComponentDesignProperties.ComponentTypeId  =" + ComponentTypeID.ToString() + " And ComponentDesignProperties.PropertyId=DesignProperties.PropertyId order by DisplayName";
             return FillUsingAdapterAndReturnDataTable(sSql, "DisplayableDesignProperties");
         }
 
