@@ -12,7 +12,7 @@ namespace FenroVel
     {
         /// <summary>
         /// Returns true after an update or insert, false when a required field is empty, a property
-        /// lookup throws, or the update fails. The insert result is never checked.
+        /// lookup throws, or the update or insert fails.
         /// </summary>
         public bool SaveAccessory_WCF(PropertySpec[] AccesryPropArray, string ComponentType, string Application, EnumUnitType UnitType)
         {
@@ -60,7 +60,10 @@ namespace FenroVel
             }
             else
             {
-                InsertCompData((Properties)compObj, cid, AppMiid, UnitType, false, false);
+                if (!InsertCompData((Properties)compObj, cid, AppMiid, UnitType, false, false))
+                {
+                    return false;
+                }
             }
 
             return true;
