@@ -280,7 +280,10 @@ namespace FenroVel
 
                 sqlPost = " Where ModelCodeID = " + Conversions.ToString(IDModelCode);
                 sqlComposite = sqlPre + oSQL + sqlPost;
-                TransactedCommandExicuteNonQuery(sqlComposite, "", 0, 0);
+                if (!string.IsNullOrEmpty(oSQL.Trim()) && TransactedCommandExicuteNonQuery(sqlComposite, "", 0, 0) == false)
+                {
+                    return false;
+                }
 
                 return true;
             }
