@@ -410,7 +410,7 @@ public partial class ComponentData : IDisposable
             sql = sql + " ModelPropertyID = " + modelPropID + " ,";
         }
 
-        sql = sql + " SearchLimit = " + searchLimit + " ,";
+        sql = sql + " SearchLimit = " + searchLimit.ToString(CultureInfo.InvariantCulture) + " ,";
         sql = sql + " SearchOperator = '" + EscapeSqlText(SearchOperator) + "' ,";
         
         sql = sql + " UnitCategory = " + unitCategoryID + " ,";
@@ -709,7 +709,11 @@ public partial class ComponentData : IDisposable
                 }
             }
 
-            TransactedCommandExicuteNonQuery(insertSql);
+            if (!TransactedCommandExicuteNonQuery(insertSql))
+            {
+                return false;
+            }
+
             int modelCodeID = getModelCodeIDbyModelCode(modelCode);
 
 
