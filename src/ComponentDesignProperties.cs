@@ -280,8 +280,8 @@ namespace FenroVel
         {
         }
         /// <summary>
-        /// Copies the selected row into the editors. oIsPopulating is set first so the change
-        /// handlers and the next save check do not treat this load as a user edit.
+        /// Copies the selected row into the editors. oIsPopulating is set while loading so the
+        /// change handlers do not treat this load as a user edit, then cleared so later edits are checked.
         /// </summary>
         private void DGVDesignProps_SelectionChanged(object sender, EventArgs e)
         {
@@ -330,6 +330,7 @@ namespace FenroVel
                     tbsDeleteProp.Enabled = false;
                 }
                 ButAssignToCompType.Tag = DGVDesignProps.SelectedRows[0].Tag;
+                oIsPopulating = false;
             }
             catch (Exception ex)
             {
@@ -668,7 +669,7 @@ namespace FenroVel
                     // and its editor means unsaved edits. Column order must match the editors: 0
                     // name, 1 data type, 2 unit category, 3 unit, 4 display flag, 5 linked model
                     // property, 6 search operator, 7 search limit.
-                    if (Conversions.ToBoolean(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[0].Value, txtDesignPropName.Text, false), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[1].Value, CmbDesignPropDataType.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[2].Value, cmbDesignUnitCategory.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[3].Value, txtPropUnit.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[4].Value, chkDesignPropDisplay.Checked, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[5].Value, cmbDesignPropLinkedModelProp.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[6].Value, cmbSearchOperator.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[7].Value, txtSearchLimit.Text, false))))
+                    if (Conversions.ToBoolean(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.OrObject(Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[0].Value, txtDesignPropName.Text, false), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[1].Value, CmbDesignPropDataType.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[2].Value, cmbDesignUnitCategory.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[3].Value, txtPropUnit.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[4].Value, chkDesignPropDisplay.Checked, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[5].Value, cmbDesignPropLinkedModelProp.SelectedIndex > 0 ? cmbDesignPropLinkedModelProp.Text : string.Empty, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[6].Value, cmbSearchOperator.Text, false)), Operators.ConditionalCompareObjectNotEqual(DGVDesignProps.SelectedRows[0].Cells[7].Value, txtSearchLimit.Text, false))))
                     {
                         Microsoft.VisualBasic.MsgBoxResult mymsg = Microsoft.VisualBasic.Interaction.MsgBox(resManager.GetString("DoYouWantToSaveTheChanges"), Microsoft.VisualBasic.MsgBoxStyle.YesNo, this.Text);
                         if ((mymsg == Microsoft.VisualBasic.MsgBoxResult.Yes))
