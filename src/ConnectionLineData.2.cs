@@ -461,13 +461,12 @@ namespace FenroVel
             }
         }
         /// <summary>
-        /// The number in the name comes from the ConnectionProperty table, not from
-        /// ConnectionDesignProperty, so it can collide with or skip numbers that
-        /// InsertDesignProperty() produces.
+        /// The number in the name comes from ConnectionDesignProperty's maximum PropertyID, the
+        /// same source that InsertDesignProperty() uses.
         /// </summary>
         public bool InsertDesignProperty(string DisplayName, int dataType, int UnitcategoryID, bool isDisplay)
         {
-            string intname = "DesignProperty" + (GetMaxPropertyID() + 1).ToString();
+            string intname = "DesignProperty" + (GetMaxDesignPropertyID() + 1).ToString();
 
             string strRead = "Insert Into ConnectionDesignProperty(InternalName,DisplayName,PropertydataType,UnitCategory,DisplayProperty) Values("
                                             + MComponent.AddQuotes(intname) + "," + MComponent.AddQuotes(DisplayName) + "," + dataType.ToString()
