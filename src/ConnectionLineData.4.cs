@@ -729,7 +729,7 @@ namespace FenroVel
             if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == "," && MComponent.UseSQLLibrary)
             {
                 RatedPressure = RatedPressure.Replace(",", ".");
-                strQuery = "Insert into PipesNTubes(LineTypeID,MaterialID,RatedPressure,NominalSize) values (" + Conversions.ToString(LineTypeID) + "," + MaterialID + "," + Conversions.ToString(Conversions.ToDouble(RatedPressure)) + "," + MComponent.AddQuotes(NominalSize) + ")";
+                strQuery = "Insert into PipesNTubes(LineTypeID,MaterialID,RatedPressure,NominalSize) values (" + Conversions.ToString(LineTypeID) + "," + MaterialID + "," + SqlNumberLiteral(RatedPressure) + "," + MComponent.AddQuotes(NominalSize) + ")";
             }
             else if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == ",")
             {
@@ -749,7 +749,7 @@ namespace FenroVel
             }
             else if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == "." && RatedPressure.Contains(","))
             {
-                strQuery = "Insert into PipesNTubes(LineTypeID,MaterialID,RatedPressure,NominalSize) values (" + Conversions.ToString(LineTypeID) + "," + MaterialID + "," + Conversions.ToString(Conversions.ToDouble(RatedPressure)) + "," + MComponent.AddQuotes(NominalSize) + ")";
+                strQuery = "Insert into PipesNTubes(LineTypeID,MaterialID,RatedPressure,NominalSize) values (" + Conversions.ToString(LineTypeID) + "," + MaterialID + ",'" + EscapeSqlText(RatedPressure) + "'," + MComponent.AddQuotes(NominalSize) + ")";
             }
             else
             {
