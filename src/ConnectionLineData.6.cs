@@ -274,7 +274,8 @@ namespace FenroVel
                     }
                     if ((i > 0 & i % 15 == 0) | i == oProperties.Length - 1)
                     {
-                        Table2 = Table2.Trim().Remove(Table2.Length - 2, 1);
+                        if (Table2.EndsWith("("))
+                            Table2 = Table2.Trim().Remove(Table2.Length - 2, 1);
                         Table4 = Table4 + Table2 + Table1 + " As " + TableAlias + ")";
                         if (oProperties.Length > 15)
                         {
