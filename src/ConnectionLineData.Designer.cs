@@ -131,9 +131,9 @@ namespace FenroVel
                         if (IsYesNoProperty(PropInternalName) == true)
                         {
                             if (this.oResManager.GetString("Yes").ToUpperInvariant() == Value.Trim().ToUpperInvariant())
-                                Value = "Yes";
+                                Value = "1";
                             else
-                                Value = "No";
+                                Value = "0";
                             Command = "Insert into TableName" + PropInternalName + "(LineID," + PropInternalName + ") values(" + LineID + "," + Value + ")";
                         }
                         else
@@ -184,9 +184,9 @@ namespace FenroVel
                     if (IsYesNoProperty(PropInternalName) == true)
                     {
                         if (this.oResManager.GetString("Yes").ToUpperInvariant() == Value.Trim().ToUpperInvariant())
-                            Value = "Yes";
+                            Value = "1";
                         else
-                            Value = "No";
+                            Value = "0";
                             Command = "CREATE TABLE TableName" + PropInternalName + "(LineID " + MComponent.GetDataType("Number") + "," + PropInternalName + " " + MComponent.GetDataType("LOGICAL") + ")";
                             TransactedCommandExicuteNonQuery(Command);
                             Command = "Insert into TableName" + PropInternalName + "(LineID," + PropInternalName + ") values(" + LineID + "," + Value + ")";
@@ -437,6 +437,8 @@ namespace FenroVel
                 {
                     Command = "CREATE TABLE TableName" + PropInternalName + "(LineID " + MComponent.GetDataType("Number")  + "," + PropInternalName + " " + MComponent.GetDataType("DOUBLE") + ")";
                     TransactedCommandExicuteNonQuery(Command);
+                    if (CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator == "," & MComponent.UseSQLLibrary)
+                        PropValue = PropValue.Replace(",", ".");
                     Command = "Insert into TableName" + PropInternalName + "(LineID," + PropInternalName + ") values(" + LineID + "," + ToSqlNumber(PropValue) + ")";
                 }
                 else
