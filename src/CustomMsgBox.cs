@@ -104,7 +104,7 @@ namespace FenroVel
 
         private void CustomDialog_Load(object sender, EventArgs e)
         {
-            var SimpleBoxSize = default(Size);
+            var SimpleBoxSize = new Size(0, PanelBtm.Height);
             MsgTextBox.BorderStyle = BorderStyle.None;
             CheckBox1.Checked = false;
             string sFormText = base.Text;
@@ -116,8 +116,8 @@ namespace FenroVel
                 (int)Math.Round(MsgTextBox.Width + ChangeDimValueAccordingToDPI(20d, this)),
                 (int)Math.Round(MsgTextBox.Height + ChangeDimValueAccordingToDPI(7d, this)));
             // The gap is measured after localization, so a longer translated check box label can
-            // trigger the wider layout. When the gap is 10 or more, SimpleBoxSize stays 0 by 0 and
-            // the form takes only the message size.
+            // trigger the wider layout. When the gap is 10 or more, SimpleBoxSize keeps width 0 and
+            // the panel height, so the form takes the message width.
             if (Yes_Button.Location.X - (CheckBox1.Location.X + CheckBox1.Width) < 10)
             {
                 SimpleBoxSize = new Size((int)Math.Round(CheckBox1.Location.X + CheckBox1.Width + ChangeDimValueAccordingToDPI(182d, PanelBtm)), PanelBtm.Height);
