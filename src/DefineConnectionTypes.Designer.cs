@@ -1069,14 +1069,15 @@ namespace FenroVel
             Microsoft.VisualBasic.MsgBoxResult result = Microsoft.VisualBasic.Interaction.MsgBox(sMsg, Microsoft.VisualBasic.MsgBoxStyle.YesNo ,this.Text);
             if (result == Microsoft.VisualBasic.MsgBoxResult.Yes)
             {
+                oConnectionData.DeleteConnectionPropertyLink(mvarLineTypeId);
                 oConnectionData.DeleteConnectionDesignPropertylink(mvarLineTypeId);
-                oConnectionData.DeleteConnectionDesignPropertylink(mvarLineTypeId);
-                oConnectionData.DeleteConnectionDesignPropertylink(mvarLineTypeId);
+                oConnectionData.DeleteDisplayPropertyConnectionTypelink(mvarLineTypeId);
                 oConnectionData.DeleteConnectionType(mvarLineTypeId);
 
                 LoadConnectionLineData();
             }
-            LSConnectionType.SetSelected(LSConnectionType.Items.Count - 1, true);
+            if (LSConnectionType.Items.Count > 0)
+                LSConnectionType.SetSelected(LSConnectionType.Items.Count - 1, true);
         }
 
         [DebuggerStepThrough()]
