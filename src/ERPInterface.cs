@@ -63,12 +63,12 @@ namespace FenroVel
                     + ";Extended Properties=excel 8.0;";
                 this.ODbConnection = new OleDbConnection(strConn);
 
-                // A failed open is swallowed, leaving ODbConnection null or closed, so later
-                // ReadExcel calls return an empty table or one partly filled.
+                // A failed open is passed on to the caller.
                 this.ODbConnection.Open();
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -78,7 +78,7 @@ namespace FenroVel
         public DataTable ReadExcel(string sqlReadExcel)
         {
             // Returns null only for a null or empty query; otherwise a table named
-            // ModelProperties, empty when Fill fails.
+            // ModelProperties. A failed Fill is passed on to the caller.
             DataTable dt = null;
             try
             {
@@ -92,6 +92,7 @@ namespace FenroVel
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                     finally
                     {
@@ -102,6 +103,7 @@ namespace FenroVel
             }
             catch (Exception)
             {
+                throw;
             }
             return dt;
         }

@@ -379,7 +379,7 @@ namespace FenroVel.Tests
 			{
 				DataTable inStock = erp.ReadExcel("SELECT PartNumber, Price FROM [Items$] WHERE Stock > 0 ORDER BY Price");
 				Assert.Equal(new[] { "GE10L", "R9001" }, Column(inStock, "PartNumber"));
-				Assert.Empty(erp.ReadExcel("SELECT * FROM [Prices$]").Rows);
+				Assert.ThrowsAny<DbException>(() => erp.ReadExcel("SELECT * FROM [Prices$]"));
 				Assert.Null(erp.ReadExcel(""));
 			}
 		}
