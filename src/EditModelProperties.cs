@@ -268,8 +268,9 @@ namespace FenroVel
                         {
                             Accessory oAccessory = PopulateAccessory(SelectedModelCode[i]);
                             oAccessories.Add(oAccessory, false);
-                            IsChanged = true;
                         }
+
+                        IsChanged = true;
                     }
 
                     PropGridAccessories.SelectedObject = oAccessories;
@@ -785,8 +786,8 @@ namespace FenroVel
         }
 
         /// <summary>
-        /// Loads a model by code into all grids. Any exception is swallowed, leaving the grids
-        /// partly filled.
+        /// Loads a model by code into all grids. Any exception is shown in a message box, leaving
+        /// the grids partly filled.
         /// </summary>
         public void ShowModelProperties(string modelcode)
         {
@@ -814,9 +815,8 @@ namespace FenroVel
                 oGeometrydata = new HyDrawDataManagerForApp.GeometryData("", null, 0);
                 mvarComponent = new Component();
                 IsChanged = false;
-                // The & evaluates both sides, so a null code throws on ToString and ends in the
-                // empty catch.
-                if (modelcode is not null & !string.IsNullOrEmpty(modelcode.ToString()))
+                // The && skips the ToString for a null code, so nothing is loaded for it.
+                if (modelcode is not null && !string.IsNullOrEmpty(modelcode.ToString()))
                 {
                     int IDModelCode = DataComponent.getModelCodeIDbyModelCode(modelcode);
                     var oModelProperties = DataComponent.GetModelProperties(modelcode, UnitType);
@@ -835,7 +835,7 @@ namespace FenroVel
                         var oDataTable2 = new DataTable();
                         oDataTable2 = oProperties.Clone();
                         // Indexing [0] assumes every model property has a row in the property
-                        // table; no match throws and the outer catch ends the load silently.
+                        // table; no match throws and the outer catch ends the load with a message.
                         oDataTable2.Rows.Add(oDataRow[0].ItemArray);
                         bool UseMasterList = Conversions.ToBoolean(oDataTable2.Rows[0]["UseMasterList"]);
                         if (oModelProperties.Item(j).InternalName.ToUpper(USCulture) == "MODELCODE" | oModelProperties.Item(j).InternalName.ToUpper(USCulture) == "PARTNUMBER")
@@ -904,8 +904,9 @@ namespace FenroVel
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.ApplicationModal);
             }
         }
 
