@@ -682,7 +682,7 @@ namespace FenroVel
         }
         public string GetPortTypeIDFromSize(string PortSize)
         {
-            string sqlSelectComm = "Select PortSizeID from PortSize Where PortSize = " + MComponent.AddQuotes(PortSize);
+            string sqlSelectComm = "Select PortTypeID from PortSize Where PortSize = " + MComponent.AddQuotes(PortSize);
             return GetIntegerValueUsingCommandExecuteScalar(sqlSelectComm).ToString();
         }
         public string GetPortTypeFromSize(string PortSize)
@@ -763,8 +763,8 @@ namespace FenroVel
 
         public string GetCavityByID(int cavityID)
         {
-            string sqlSelectComm = "Select value from CavityName Where CavityNameID = " + cavityID;
-            return Conversions.ToString(GetBooleanValueUsingCommandExecuteScalar(sqlSelectComm));
+            string sqlSelectComm = "Select CavityName from CavityName Where CavityNameID = " + cavityID;
+            return GetStringValueUsingCommandExecuteScalar(sqlSelectComm);
         }
 
         public string GetPropertyInternalName(string DisplayName)
@@ -2236,7 +2236,7 @@ namespace FenroVel
                 if (!string.IsNullOrEmpty(InternalName[0].Trim()))
                 {
                     if (MComponent.UseSQLLibrary)
-                        sqlSelectComm = sqlSelectComm + " InternalName = N '" + EscapeSql(InternalName[0]) + "'";
+                        sqlSelectComm = sqlSelectComm + " InternalName = N'" + EscapeSql(InternalName[0]) + "'";
                     else
                         sqlSelectComm = sqlSelectComm + " InternalName='" + EscapeSql(InternalName[0]) + "'";
                 }
