@@ -272,6 +272,7 @@ namespace FenroVel
                     // endIndex is the last row index of the first page, so a size of 500 gives
                     // 0..499. LinkNxt and LinkPrev move this window by recordLen.
                     endIndex = recordLen - 1;
+                    Panel7.Visible = true;
                     // When the page size exceeds the row count it is clamped to the row count and
                     // the pager panel is hidden. endIndex keeps the unclamped value.
                     if (recordLen > tempTable.Rows.Count)
@@ -282,7 +283,7 @@ namespace FenroVel
 
                     // remove the isWebFolder column 
                     tempTable.Columns.Remove("isWebFolder");
-                    var bSource = new BindingSource(tempTable, null);
+                    var bSource = new BindingSource(tempTable.Copy(), null);
                     DGVSearchResults.DataSource = bSource;
 
                     // change grid header text
@@ -331,11 +332,14 @@ namespace FenroVel
                 // lets the final page be shorter than recordLen.
                 if (rowindex < tempTable.Rows.Count)
                 {
-                    // An empty source value leaves the cell unchanged, so text from the previous
-                    // page can remain visible in that cell.
+                    // An empty source value blanks the cell.
                     if (!string.IsNullOrEmpty(tempTable.Rows[rowindex][indexcol].ToString()))
                     {
                         DGVSearchResults.Rows[k].Cells[tempTable.Columns[indexcol].ColumnName].Value = tempTable.Rows[rowindex][indexcol].ToString();
+                    }
+                    else
+                    {
+                        DGVSearchResults.Rows[k].Cells[tempTable.Columns[indexcol].ColumnName].Value = DBNull.Value;
                     }
                 }
                 else
@@ -398,12 +402,12 @@ namespace FenroVel
                 int i = DGVSearchResults.SelectedRows[0].Index;
                 // The category is read from the "Description" cell, and if that cell's value is
                 // null, from cell 0.
-                cmbEditCategory.Text = Conversions.ToString(RuntimeHelpers.GetObjectValue(DGVSearchResults.Rows[i].Cells["Description"]?.Value ?? DGVSearchResults.Rows[i].Cells[0].Value));
+                cmbEditCategory.Text = CellText(RuntimeHelpers.GetObjectValue(DGVSearchResults.Rows[i].Cells["Description"]?.Value ?? DGVSearchResults.Rows[i].Cells[0].Value));
                 cmbEditCategory.Tag = cmbEditCategory.Text;
-                TxtFolderPath.Text = Conversions.ToString(DGVSearchResults.Rows[i].Cells["FolderPath"].Value);
+                TxtFolderPath.Text = CellText(DGVSearchResults.Rows[i].Cells["FolderPath"].Value);
                 TxtFolderPath.Tag = TxtFolderPath.Text;
-                SubFolderFileSelected = Conversions.ToString(DGVSearchResults.Rows[i].Cells["FolderName"].Value);
-                FileSelected = Conversions.ToString(DGVSearchResults.Rows[i].Cells["FileName"].Value);
+                SubFolderFileSelected = CellText(DGVSearchResults.Rows[i].Cells["FolderName"].Value);
+                FileSelected = CellText(DGVSearchResults.Rows[i].Cells["FileName"].Value);
                 // Conversions.ToString turns a null cell into null, so a row with no file name
                 // leaves the panel disabled. The early return also skips EnableBrowseButton.
                 if (FileSelected == null)
@@ -414,6 +418,7 @@ namespace FenroVel
 
                 // check if the root folder is local or web folder
                 isWebFolder = CompDataObject.isWebFolder(TxtFolderPath.Text);
+                txtRelativeFilepath.Text = isWebFolder ? FileSelected : @"\" + FileSelected;
                 if (isWebFolder == false)
                 {
                     // for local root folder
@@ -489,6 +494,11 @@ namespace FenroVel
 
             // enable or disable the browse button
             EnableBrowseButton();
+        }
+
+        private static string CellText(object value)
+        {
+            return value is DBNull ? null : Conversions.ToString(value);
         }
 
         /// <summary>
