@@ -28,6 +28,8 @@ namespace FenroVel
         private string strSubFolder;
         private string ostrFileName;
         private string strSelectedSubFolder = string.Empty;
+        private string strListedFolder;
+        private bool blnListedIncludeSubFolders;
         /// <summary>
         /// RootFolder should not end in a directory separator, because paths are joined and
         /// stripped by adding the separator to it.
@@ -179,17 +181,18 @@ namespace FenroVel
         }
         private void butOK_Click(object sender, System.EventArgs e)
         {
-            // An empty selection stops the dialog from closing, but the OK button's DialogResult
-            // still reports OK to the caller.
+            // An empty selection stops the dialog from closing, and the OK button's DialogResult
+            // is cleared so OK is not reported to the caller.
             strFileName = lsbDocuments.Text;
             if (string.IsNullOrEmpty(strFileName))
             {
                 Interaction.MsgBox(resManager.GetString("SelectFile_Msg"), MsgBoxStyle.ApplicationModal, this.Text);
+                this.DialogResult = DialogResult.None;
                 return;
             }
-            // This assumes a node is selected. A file can only be listed after a node has been
-            // selected or clicked.
-            DirectoryInfo Folder = new DirectoryInfo(((TreeNode)trvSubFolder.SelectedNode).Name);
+            // This uses the folder whose files are listed. A file can only be listed after a node
+            // has been selected or clicked.
+            DirectoryInfo Folder = new DirectoryInfo(strListedFolder);
 
             // The comparison ignores case, so a root of "C:\\Data" matching a node named
             // "c:\\data" yields an empty subfolder rather than a relative path.
@@ -204,10 +207,12 @@ namespace FenroVel
                 strSelectedSubFolder = Folder.FullName.Replace(strRootFolder + Path.DirectorySeparatorChar, string.Empty);
             }
 
-            // The search runs with the listbox text as its pattern through every subfolder, and
-            // each match overwrites the last, so the final match wins. Its path is made relative
-            // to the chosen folder, giving "sub\\a.dwg" for a file found below it.
-            FileInfo[] Files = Folder.GetFiles(strFileName, SearchOption.AllDirectories);
+            // The search runs with the listbox text as its pattern, through every subfolder only
+            // when the list included them, and each match overwrites the last, so the final match
+            // wins. Its path is made relative to the chosen folder, giving "sub\\a.dwg" for a file
+            // found below it.
+            List<FileInfo> Files = new List<FileInfo>();
+            AddFiles(Folder, strFileName, blnListedIncludeSubFolders, Files);
             foreach (FileInfo fl in Files)
             {
                 ostrFileName = fl.FullName.Replace(Folder.FullName + Path.DirectorySeparatorChar, string.Empty);
@@ -217,16 +222,11 @@ namespace FenroVel
         private void PopulateFileList(string folderPath, bool IncludeSubFolders)
         {
             DirectoryInfo directory = new DirectoryInfo(folderPath);
-            FileInfo[] files;
-            if (IncludeSubFolders == true)
-            {
-                files = directory.GetFiles("*", SearchOption.AllDirectories);
-            }
-            else
-            {
-                files = directory.GetFiles("*", SearchOption.TopDirectoryOnly);
-            }
+            List<FileInfo> files = new List<FileInfo>();
+            AddFiles(directory, "*", IncludeSubFolders, files);
             lsbDocuments.Items.Clear();
+            strListedFolder = folderPath;
+            blnListedIncludeSubFolders = IncludeSubFolders;
             foreach (FileInfo file in files)
             {
                 lsbDocuments.Items.Add(file.Name);
@@ -240,6 +240,24 @@ namespace FenroVel
             catch (Exception EX)
             {
 
+            }
+        }
+
+        private void AddFiles(DirectoryInfo Folder, string Pattern, bool IncludeSubFolders, List<FileInfo> Found)
+        {
+            try
+            {
+                Found.AddRange(Folder.GetFiles(Pattern, SearchOption.TopDirectoryOnly));
+                if (IncludeSubFolders)
+                {
+                    foreach (DirectoryInfo _Folder in Folder.GetDirectories())
+                    {
+                        AddFiles(_Folder, Pattern, true, Found);
+                    }
+                }
+            }
+            catch (UnauthorizedAccessException)
+            {
             }
         }
 
