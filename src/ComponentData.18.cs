@@ -334,7 +334,7 @@ namespace FenroVel
         {
             if (IsDataAlreadyMigratedInCAD2018() == false) {
                 FUpdateData oUpdateData = new FUpdateData(oPath);
-                if (oUpdateData.ShowDialog() == DialogResult.Cancel) {
+                if (oUpdateData.ShowDialog() != DialogResult.OK) {
                     oUpdateData = null;
                     return false;
                 }

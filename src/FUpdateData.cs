@@ -16,6 +16,7 @@ namespace FenroVel
 	public class FUpdateData : Form
 	{
 		private string oDataPath;
+		private bool bMigrationFailed;
 		private IContainer components;
 		private Button _butCancel;
 		private Button _butOK;
@@ -333,6 +334,7 @@ namespace FenroVel
 
 		private void butOK_Click(object sender, System.EventArgs e)
 		{
+			bMigrationFailed = false;
 			if (chkBackupFiles.Checked)
 			{
 				BackupFiles(oDataPath);
@@ -340,15 +342,15 @@ namespace FenroVel
 			// The backup runs before any table is changed, so the copied files hold the
 			// pre-migration data.
 			UpdateforCAD2018();
-			// The dialog reports OK even when a migration stage threw an exception.
-			this.DialogResult = DialogResult.OK;
+			// The dialog reports OK only when the first two migration stages succeeded.
+			this.DialogResult = bMigrationFailed ? DialogResult.Abort : DialogResult.OK;
 			this.Close();
 		}
 
 		private void UpdateforCAD2018()
 		{
-			// Each of the three stages has its own try block, so a failure in one stage does not
-			// stop the later stages. Exceptions are discarded without any message.
+			// Each of the three stages has its own try block. A failure in the first stage stops
+			// the later stages; failures in the first two stages are reported.
 			try
 			{
 				HyDrawGenData oGenData = new HyDrawGenData(oDataPath, null, 0);
@@ -360,6 +362,9 @@ namespace FenroVel
 			}
 			catch (Exception ex)
 			{
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, this.Text);
+				bMigrationFailed = true;
+				return;
 			}
 
 			try
@@ -376,6 +381,8 @@ namespace FenroVel
 			}
 			catch (Exception ex)
 			{
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, this.Text);
+				bMigrationFailed = true;
 			}
 
 			try
@@ -471,6 +478,7 @@ namespace FenroVel
 			}
 
 			DirJobToBackup = new DirectoryInfo(oldpathSubSysdata);
+			if (DirJobToBackup.Exists)
 			foreach (FileInfo file in DirJobToBackup.GetFiles())
 			{
 				try
