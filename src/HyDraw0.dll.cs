@@ -207,7 +207,7 @@ namespace FenroVel
                 SQLselectCommand += " order by ModelCode";
             }
             Tab = FillUsingAdapterAndReturnDataTable(SQLselectCommand, "ComponentData");
-            if (Tab is null)
+            if (Tab.Rows.Count == 0)
             {
                 // The second attempt widens the model code match to a contains pattern, with a
                 // wildcard on both sides.
@@ -216,7 +216,7 @@ namespace FenroVel
                 {
                     if (MComponent.UseSQLLibrary)
                     {
-                        SQLselectCommand = SQLselectCommand + " and ModelCode Like N' %" + modelCode.Replace("'", "''") + "%'";
+                        SQLselectCommand = SQLselectCommand + " and ModelCode Like N'%" + modelCode.Replace("'", "''") + "%'";
                     }
                     else
                     {
@@ -522,8 +522,8 @@ namespace FenroVel
 
         /// <summary>
         /// Fills each model property with its value for the given model code. CompleteModelcode
-        /// must not be null. A blank code returns an empty list. At least one row must have
-        /// ModelCode exactly equal to the code, because Foundrows[0] is read without a count check.
+        /// must not be null. A blank code, or one with no row whose ModelCode exactly equals it,
+        /// returns an empty list.
         /// </summary>
         public HyDrawSystem.Properties GetModelProperties(string CompleteModelcode, HyDrawSystem.Utilities.EnumUnitType unitType)
         {
@@ -536,6 +536,10 @@ namespace FenroVel
             var tbl = GetModelDataForAppNew(CompleteModelcode, unitType, false);
           
             var Foundrows = tbl.Select("ModelCode = '" + CompleteModelcode.Replace("'", "''") + "'");
+            if (Foundrows.Length == 0)
+            {
+                return Propts;
+            }
             int CompTypeId = Conversions.ToInteger(Foundrows[0]["ComponentTypeID"]);
             // A component type ID of 0 means no type is known, so an empty list is returned.
             if (CompTypeId == 0)
