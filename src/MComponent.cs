@@ -113,7 +113,7 @@ namespace FenroVel
                     return J;
                 }
             }
-            return Conversions.ToInteger(false);
+            return -1;
         }
 
         public static bool ValidateForRequiredData(HyDrawSystem.Properties oCompData, ref string MissingDataNames)
