@@ -421,7 +421,7 @@ namespace FenroVel
                 else
                 {
                     recordLen = Conversions.ToInteger(CBRecords.Text);
-                    LinkNxt.Enabled = true;
+                    LinkNxt.Enabled = tempTable.Rows.Count > recordLen;
                     LinkPrev.Enabled = true;
                     // Page count shown is integer rows / page size + 1. For example, 1200 rows at
                     // 500 per page gives 1200 / 500 + 1 = 3.
@@ -528,6 +528,7 @@ namespace FenroVel
             }
             catch
             {
+                mvarUpdatingModelList = false;
             }
         }
 
@@ -735,13 +736,13 @@ namespace FenroVel
                 var oSelectedLibraryData = mvarHyDrawGenData.GetLibraryDetail(Conversions.ToInteger(strLibID));
                 if (oSelectedLibraryData.Rows.Count == 0)
                     return; // Exit Sub
-                string strLibraryName = Conversions.ToString(oSelectedLibraryData.Rows[0][3]);
+                string strLibraryName = Conversions.ToString(oSelectedLibraryData.Rows[0][1]);
                 string strMenuTableName = Conversions.ToString(oSelectedLibraryData.Rows[0][2]);
                 LibrariesData LibData;
                 if (mvarIsSubSystem == true)
                 {
                     // Sub-system menu data sits directly under the sub-system data path. Symbol
-                    // libraries have one folder per library name, taken from column 3 of the
+                    // libraries have one folder per library name, taken from column 1 of the
                     // library record.
                     LibData = new LibrariesData(strLibPath + @"\MenuData\" + strMenuTableName, oUtility.DataPath);
                 }
