@@ -539,19 +539,16 @@ namespace FenroVel
 			{
 				if (this.oPanalPopulated.Contains("Panel4") == true)
 				{
-					if (DGVUnit.Rows.Count > 0)
-					{
-						Panel1.Visible = false;
-						Panel2.Visible = false;
-						Panel3.Visible = false;
-						Panel4.Visible = true;
-						Panel5.Visible = false;
-						Panel6.Visible = false;
-						Panel7.Visible = false;
-						Panel8.Visible = false;
-						Panel9.Visible = false;
-						Panel4.Location = new System.Drawing.Point(2, 2);
-					}
+					Panel1.Visible = false;
+					Panel2.Visible = false;
+					Panel3.Visible = false;
+					Panel4.Visible = true;
+					Panel5.Visible = false;
+					Panel6.Visible = false;
+					Panel7.Visible = false;
+					Panel8.Visible = false;
+					Panel9.Visible = false;
+					Panel4.Location = new System.Drawing.Point(2, 2);
 				}
 				else
 				{
