@@ -168,7 +168,7 @@ namespace FenroVel
 		{
 			if (Interaction.MsgBox(resManager.GetString("AreYouSureYouWantToDeleteTheSelectedMaterial"), MsgBoxStyle.YesNo, this.Text) == MsgBoxResult.Yes)
 			{
-				oConLineData.DeletePTMAterial(TxtMaterialName.Text);
+				oConLineData.DeletePTMAterial(Conversions.ToString(LsMaterial.SelectedItem));
 				LsMaterial.Items.Remove(LsMaterial.SelectedItem);
 				TxtMaterialName.Text = string.Empty;
 			}
