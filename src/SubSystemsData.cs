@@ -307,7 +307,7 @@ namespace FenroVel
 
 		public bool DeleteCategory(int CategoryID)
 		{
-			string strSql = "DELETE FROM StackCategory WHERE StackCategoryID =" + CategoryID;
+			string strSql = "DELETE FROM Category WHERE CategoryID =" + CategoryID;
 			if (TransactedCommandExicuteNonQuery(strSql))
 			{
 				return true;
@@ -496,6 +496,7 @@ namespace FenroVel
 					if (oCompData.IsComponentTypeExist(Category, subFolID))
 					{
 						compID = oCompData.GetCompTypeIDFromCompType(Category, Conversions.ToInteger(subFolID));
+						PropertyDict = UpdateProperty(oCompData, compID, OldID, false);
 						UpdateSubSystemsInPageData(DwgName, subfolderId, "001", compID, Conversions.ToInteger(subFolID));
 					}
 					else
@@ -553,7 +554,7 @@ namespace FenroVel
 			oldSysTable = null;
 		}
 
-		private Dictionary<string, string> UpdateProperty(ComponentData oCompData, int ComponentID, int SubSysID)
+		private Dictionary<string, string> UpdateProperty(ComponentData oCompData, int ComponentID, int SubSysID, bool linkToComponentType = true)
 		{
 			Dictionary<string, string> Result = new Dictionary<string, string>();
 
@@ -582,6 +583,8 @@ namespace FenroVel
 						Result.Add(InternalName, Conversions.ToString(PropDataTable.Rows[0][1]));
 					}
 
+					if (!linkToComponentType)
+						continue;
 					int PropertyID;
 					if (oCompData.IsModelPropertyExists(InternalName))
 					{
@@ -1559,7 +1562,7 @@ namespace FenroVel
 		public void FilterDataByPropertyValue(ref DataTable DataToFilter, string param1, string param1value1, string param1value2)
 		{
 			DataToFilter.AcceptChanges();
-			int paramValue = 0;
+			double paramValue = 0;
 			if ((!string.IsNullOrEmpty(param1value1) & !string.IsNullOrEmpty(param1value2)))
 			{
 				for (int j = DataToFilter.Rows.Count - 1; j >= 0; j += -1)
@@ -1567,7 +1570,7 @@ namespace FenroVel
 					paramValue = 0;
 					if ((!(DataToFilter.Rows[j][param1] is System.DBNull)))
 					{
-						paramValue = int.Parse(DataToFilter.Rows[j][param1].ToString());
+						paramValue = double.Parse(DataToFilter.Rows[j][param1].ToString());
 					}
 					if (!(paramValue >= Conversions.ToDouble(param1value1) & paramValue <= Conversions.ToDouble(param1value2)))
 					{
