@@ -1395,10 +1395,10 @@ namespace FenroVel
                     // other types load fresh when selected.
                     if (cmbType.Text == importedLineType)
                     {
-                        populateListAfterImport(importedLineType);
-                        // Compares with the localized "Hose" text, while other checks use the
-                        // internal name "Hose". The materials refresh keeps the current filter.
-                        if (importedLineType != resManager.GetString("Hose"))
+                        populateListAfterImport(mvarSelLineType);
+                        // Compares with the internal name "Hose", like the other checks. The
+                        // materials refresh keeps the current filter.
+                        if (mvarSelLineType != "Hose")
                             populateMaterials(true);
                     }
                 }
@@ -1406,6 +1406,8 @@ namespace FenroVel
             }
             catch (Exception ex)
             {
+                mvarUpdatingList = false;
+                Interaction.MsgBox(ex.Message, MsgBoxStyle.ApplicationModal, DialougeCaption);
             }
         }
 
