@@ -570,6 +570,8 @@ public partial class fManageExternalPorts : System.Windows.Forms.Form
         else
         {
             Microsoft.VisualBasic.Interaction.MsgBox(oPortSize + " " + resManager.GetString("AlreadyExistsInPortType") + " " + oPortType + ". " + resManager.GetString("EnterADifferentPortSize"), Microsoft.VisualBasic.MsgBoxStyle.ApplicationModal, DialougeCaption);
+            oLeaveRow = true;
+            return;
         }
 
         oLeaveRow = false;
