@@ -185,7 +185,7 @@ namespace FenroVel
         private void DGVProperties_SelectionChanged(System.Object sender, System.EventArgs e)
         {
             // This is set before the editor controls are filled from the row, so the change events
-            // they raise are not treated as unsaved edits. RowLeave clears it again.
+            // they raise are not treated as unsaved edits. It is cleared again once the editor is filled.
             oIsPopulating = true;
             if (DGVProperties.SelectedRows.Count > 0)
             {
@@ -231,6 +231,7 @@ namespace FenroVel
                     SplitContainerProp.Panel2.Enabled = true;
                 }
             }
+            oIsPopulating = false;
         }
 
         private void tsbMoveUp_Click(System.Object sender, System.EventArgs e)
@@ -257,13 +258,13 @@ namespace FenroVel
                     // Selected property
                     propIntName = Conversions.ToString(mvarPortData.GetDesignPropertyInternalName((string)DGVProperties.Rows[selctedRow].Cells[0].Value));
                     // Sort keys are written as index positions, so the two rows swap. With
-                    // selctedRow 3, the selected row gets key 3 and the row above gets key 4.
+                    // selctedRow 3, the selected row gets key 2 and the row above gets key 3.
                     // After reloading, the selected row shows at index 2.
-                    mvarPortData.UpdatePortDesignPropertySortKey(propIntName, selctedRow);
+                    mvarPortData.UpdatePortDesignPropertySortKey(propIntName, selctedRow - 1);
 
                     // Above property
                     propIntName = Conversions.ToString(mvarPortData.GetDesignPropertyInternalName((string)DGVProperties.Rows[selctedRow - 1].Cells[0].Value));
-                    mvarPortData.UpdatePortDesignPropertySortKey(propIntName, selctedRow + 1);
+                    mvarPortData.UpdatePortDesignPropertySortKey(propIntName, selctedRow);
                     populatePortDesignProperties();
                     // The grid is rebuilt and ends with nothing selected, so the moved row is
                     // reselected by hand. The handler is then called directly so the editor and
