@@ -1167,8 +1167,11 @@ namespace FenroVel
 						}
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					Interaction.MsgBox("Error : " + ex.Message, MsgBoxStyle.ApplicationModal, this.Text);
+					this.TextCompDataPath.Focus();
+					return false;
 				}
 				finally
 				{
