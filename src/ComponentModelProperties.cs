@@ -314,6 +314,7 @@ public partial class ComponentModelProperties : Form
         TxtModelPropERPFieldName.Text = Conversions.ToString(DGVProperties.SelectedRows[0].Cells[6].Value);
         chkUseMasterList.Checked = Conversions.ToBoolean(DGVProperties.SelectedRows[0].Cells[7].Value);
         ButAssignToCompType.Tag = DGVProperties.SelectedRows[0].Tag;
+        oIsPopulating = false;
         if (mandatoryProperties.Contains(TxtModelPropName.Text))
         {
             ButAssignToCompType.Enabled = false;
@@ -658,8 +659,8 @@ public partial class ComponentModelProperties : Form
     /// </summary>
     private void IsSaveChanges()
     {
-        // oIsPopulating is set while a row is loaded into the editor, so this prompt only runs
-        // after RowLeave or the New, Close and row-validation paths have cleared it.
+        // oIsPopulating is set while a row is loaded into the editor and cleared once it is
+        // loaded, so the load itself is not taken for an edit.
         if (!oIsPopulating && DGVProperties.SelectedRows.Count > 0)
         {
             bool propChanged = false;

@@ -395,6 +395,7 @@ public class fConnectionDesignProperties : Form
                 ChkPropdisplay.Checked = Conversions.ToBoolean(DGVProperties.Rows[iRow].Cells[4].Value);
             }
         }
+        oIsPopulating = false;
     }
 
     private void populateDataGridViewWithProperty(DataGridView dataGridView, DataTable propertyTable)
@@ -460,7 +461,7 @@ public class fConnectionDesignProperties : Form
     private void IsSaveChanges()
     {
         // The oIsPopulating flag suppresses the prompt while the editor is being filled from the
-        // grid, since SelectionChanged sets it true and RowLeave resets it to false afterwards.
+        // grid: SelectionChanged sets it true and clears it once the row is loaded.
         if (!oIsPopulating)
         {
             if (DGVProperties.SelectedRows.Count > 0)

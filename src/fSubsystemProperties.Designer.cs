@@ -166,6 +166,7 @@ namespace FenroVel
                     SplitContainerProp.Panel2.Enabled = true;
                 }
             }
+            oIsPopulating = false;
         }
 
         private void populateDataGridViewWithProperty(DataGridView dataGridView, DataTable propertyTable)
