@@ -788,11 +788,15 @@ namespace FenroVel
             var intMessage = Interaction.MsgBox(oMemTemp, global::Microsoft.VisualBasic.MsgBoxStyle.YesNo, Text);
             if (intMessage == global::Microsoft.VisualBasic.MsgBoxResult.Yes)
             {
+                oConnectionData.DeleteConnectionPropertyLink(i);
+                oConnectionData.DeleteConnectionDesignPropertylink(i);
+                oConnectionData.DeleteDisplayPropertyConnectionTypelink(i);
                 oConnectionData.DeleteConnectionType(i);
                 LoadConnectionLineData();
             }
 
-            LSConnectionLine.SetSelected(LSConnectionLine.Items.Count - 1, true);
+            if (LSConnectionLine.Items.Count > 0)
+                LSConnectionLine.SetSelected(LSConnectionLine.Items.Count - 1, true);
         }
 
         private static int GetRGB(ref int RGBVal, ref short Num)
