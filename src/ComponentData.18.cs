@@ -143,7 +143,7 @@ namespace FenroVel
                         else {
                             oValue = "No";
                         }
-                        SQL = "Update " + TblName + " Set " + InternalName + " = " + oValue + " Where ModelCodeID = " + modelCodeIdValue;
+                        SQL = "Update " + TblName + " Set " + InternalName + " = " + MComponent.GetYesNoValue(oValue) + " Where ModelCodeID = " + modelCodeIdValue;
                     }
                     else if (IsNumericProperty(InternalName)) {
                         if (oValue.Contains(",")) {
@@ -194,7 +194,7 @@ namespace FenroVel
                         else {
                             oValue = "No";
                         }
-                        SQL = "Insert into " + TblName + "(ModelCodeID," + InternalName + ")" + " Values(" + modelCodeIdValue + "," + oValue + ")";
+                        SQL = "Insert into " + TblName + "(ModelCodeID," + InternalName + ")" + " Values(" + modelCodeIdValue + "," + MComponent.GetYesNoValue(oValue) + ")";
                     }
                     else if (IsNumericProperty(InternalName) == true) {
                         if (oValue.Contains(",")) {

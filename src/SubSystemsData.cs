@@ -855,7 +855,7 @@ namespace FenroVel
 						Value = "No";
 					}
 
-					strSql = "Update " + linkedTable + " Set " + propName + " = " + Value + " Where SubSystemID = " + subSystemNumber;
+					strSql = "Update " + linkedTable + " Set " + propName + " = " + MComponent.GetYesNoValue(Value) + " Where SubSystemID = " + subSystemNumber;
 				}
 				else if (IsNumericProperty(InternalName))
 				{
@@ -886,7 +886,7 @@ namespace FenroVel
 					{
 						Value = "No";
 					}
-					strSql = "Insert into " + linkedTable + "(SubSystemID," + propName + ") Values(" + subSystemNumber + "," + Value + ")";
+					strSql = "Insert into " + linkedTable + "(SubSystemID," + propName + ") Values(" + subSystemNumber + "," + MComponent.GetYesNoValue(Value) + ")";
 				}
 				else if (IsNumericProperty(InternalName))
 				{
