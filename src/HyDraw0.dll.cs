@@ -115,6 +115,10 @@ namespace FenroVel
                         SQLselectCommand = Conversions.ToString(SQLselectCommand + oTemp[i]);
                     }
                 }
+                else
+                {
+                    SQLselectCommand += "NULL";
+                }
                 SQLselectCommand += ")";
             }
             Tab = FillUsingAdapterAndReturnDataTable(SQLselectCommand, "ComponentData"); ;
@@ -184,6 +188,10 @@ namespace FenroVel
                             SQLselectCommand += ",";
                         SQLselectCommand = Conversions.ToString(SQLselectCommand + oTemp[i]);
                     }
+                }
+                else
+                {
+                    SQLselectCommand += "NULL";
                 }
                 SQLselectCommand += ")";
             }
