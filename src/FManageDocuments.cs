@@ -251,7 +251,7 @@ namespace FenroVel
                 // "All" must convert to an integer, and none may be zero, because the page count
                 // below divides by this value.
                 recordLen = Conversions.ToInteger(CBRecords.Text);
-                LinkNxt.Enabled = true;
+                LinkNxt.Enabled = tempTable.Rows.Count > recordLen;
                 LinkPrev.Enabled = true;
                 // Page count is rows / page size + 1 in integer division, so 1200 rows at 500 per
                 // page gives 3, while exactly 1000 rows at 500 also gives 3.
@@ -928,9 +928,9 @@ namespace FenroVel
             DGVSearchResults.Rows[0].Selected = false;
             DGVSearchResults.ClearSelection();
             LinkPrev.Enabled = true;
-            // Once endIndex passes the last data row, this is the final page, so Next is disabled
+            // Once endIndex reaches the last data row, this is the final page, so Next is disabled
             // and the order is reversed.
-            if (endIndex > tempTable.Rows.Count - 1)
+            if (endIndex >= tempTable.Rows.Count - 1)
             {
                 LinkNxt.Enabled = false;
                 DGVSearchResults.Sort(DGVSearchResults.Columns[1], ListSortDirection.Descending);

@@ -1778,7 +1778,7 @@ namespace FenroVel
             DGVModelProperties.ClearSelection();
             LinkPrev.Enabled = true;
             // End if reached
-            if (endIndex > tempTable.Rows.Count - 1)
+            if (endIndex >= tempTable.Rows.Count - 1)
             {
                 LinkNxt.Enabled = false;
                 DGVModelProperties.Sort(DGVModelProperties.Columns[1], ListSortDirection.Descending);
