@@ -973,8 +973,8 @@ namespace FenroVel
                 DataGridViewColumn FileName = DGVSearchResults.Columns["FileName"];
                 DataGridViewColumn FolderName = DGVSearchResults.Columns["FolderName"];
                 DataGridViewColumn FolderPathAbs = DGVSearchResults.Columns["FolderPath"];
-                string strFileName = Conversions.ToString(DGVSearchResults.Rows[e.RowIndex].Cells[FileName.Index].Value);
-                string strFolderName = Conversions.ToString(DGVSearchResults.Rows[e.RowIndex].Cells[FolderName.Index].Value);
+                string strFileName = CellText(DGVSearchResults.Rows[e.RowIndex].Cells[FileName.Index].Value);
+                string strFolderName = CellText(DGVSearchResults.Rows[e.RowIndex].Cells[FolderName.Index].Value);
                 // Folder, subfolder and file are always joined with '\', even when the root is a
                 // web path.
                 string strFolderPathAbs = Conversions.ToString(DGVSearchResults.Rows[e.RowIndex].Cells[FolderPathAbs.Index].Value + @"\" + strFolderName + @"\" + strFileName);
