@@ -94,10 +94,19 @@ namespace FenroVel
 		private void butAddnewModelProp_Click(object sender, EventArgs e)
 		{
 			// The list is filled again once this dialog closes, so formats added there appear
-			// here. Ticks come back only from the passed-in collection.
+			// here. The ticks set here are kept.
 			DisplayProperties displayProperties = new DisplayProperties(EnumItemType.Connection, ShowAsDialog: true);
 			displayProperties.ShowDialog();
+			System.Collections.Generic.List<string> checkedNames = new System.Collections.Generic.List<string>();
+			foreach (object checkedItem in CheckedListBoxProperties.CheckedItems)
+			{
+				checkedNames.Add(checkedItem.ToString());
+			}
 			PopulateList();
+			for (int i = 0; i <= CheckedListBoxProperties.Items.Count - 1; i++)
+			{
+				CheckedListBoxProperties.SetItemChecked(i, checkedNames.Contains(CheckedListBoxProperties.Items[i].ToString()));
+			}
 		}
 
 		private void SelectConnectionDisplayProperty_FormClosed(object sender, FormClosedEventArgs e)
