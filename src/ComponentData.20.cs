@@ -668,6 +668,8 @@ namespace FenroVel
 
             foreach (DataRow dr in dtProperties.Rows)
             {
+                if (dr.IsNull("UnitCategory"))
+                    continue;
                 int UnitCategoryID = dr.Field<int>("UnitCategory");
 
                 if (dicUnitPrecision.ContainsKey(UnitCategoryID))
@@ -702,6 +704,8 @@ namespace FenroVel
 
             foreach (DataRow dr in dtProperties.Rows)
             {
+                if (dr.IsNull("UnitCategory"))
+                    continue;
                 int UnitCategoryID = dr.Field<int>("UnitCategory");
 
                 if (dicUnits.ContainsKey(UnitCategoryID))

@@ -2377,8 +2377,10 @@ namespace FenroVel
             dtProperties.Columns.Add(unitCol.ColumnName, unitCol.DataType);
             foreach (DataRow row in dtProperties.Rows)
             {
-                // Field<int> throws for a DBNull UnitCategory or for a column whose type is not
-                // int.
+                // Field<int> throws for a column whose type is not int. Rows with a null
+                // UnitCategory keep a null unit.
+                if (row.IsNull("UnitCategory"))
+                    continue;
                 int unitCategory = row.Field<int>("UnitCategory");
                 if (dict.ContainsKey(unitCategory))
                 {
