@@ -331,7 +331,7 @@ namespace FenroVel
             {
                 strSQL = Conversions.ToString(Operators.ConcatenateObject("Select Properties.PropertyID , Properties.DisplayName ,Properties.InternalName From Properties INNER JOIN ComponentProperties ON Properties.PropertyID=ComponentProperties.PropertyID where ComponentProperties.ComponentTypeID = ", CompIDTable.Rows[i]["ComponentTypeID"]) + "");
                 CommonPropTable = FillUsingAdapterAndReturnDataTable(strSQL, "ModelProperties");
-                if (AccesCommonPropTable.Rows.Count == 0)
+                if (i == 0)
                 {
                     AccesCommonPropTable = CommonPropTable;
                 }

@@ -41,7 +41,7 @@ namespace FenroVel
                         int loopTo1 = EndIndex - 1;
                         for (int index1 = StartIndex; index1 <= loopTo1; index1++)
                         {
-                            if (!(withBlock[index1].ToString() == "ModelCode" | withBlock[index1].ToString() == "Description" | withBlock[index1].ToString() == "BaseModel"))
+                            if (!"modelcode,description,basemodel".Split(',').Contains(withBlock[index1].ToString().ToLowerInvariant()))
                                 strFromPart += "(";
                         }
                     }
@@ -64,7 +64,7 @@ namespace FenroVel
                             int loopTo2 = EndIndex - 1;
                             for (int index1 = StartIndex; index1 <= loopTo2; index1++)
                             {
-                                if (!(withBlock1[index1].ToString() == "ModelCode" | withBlock1[index1].ToString() == "Description" | withBlock1[index1].ToString() == "BaseModel"))
+                                if (!"modelcode,description,basemodel".Split(',').Contains(withBlock1[index1].ToString().ToLowerInvariant()))
                                     strFromPart += "(";
                             }
                         }
