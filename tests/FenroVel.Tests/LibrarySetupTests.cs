@@ -32,7 +32,7 @@ namespace FenroVel.Tests
 				Directory.Delete(other, true);
 		}
 
-		// What the CAD 2018/2019 upgrades add (FUpdateData.cs:348-420, ComponentData.17.cs:232-290 and 464-500,
+		// What the CAD 2018/2019 upgrades add (FUpdateData.cs:348-420, ComponentData.Upgrades.cs:232-290 and 464-500,
 		// HyDrawGenData.cs:2111-2310, SubSystemsData.cs:420-460), per database of the library.
 		private static readonly string[] Cad2018Data = {
 			"DELETE FROM LibraryDetails WHERE IsSubSystem = True", "ALTER TABLE LibraryDetails DROP COLUMN IsSubSystem",
