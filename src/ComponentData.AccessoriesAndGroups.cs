@@ -480,7 +480,7 @@ namespace FenroVel
             Database db;
             Field fld;
             Field fldPneumatic;
-            Field fldelec;
+            Field fldElectrical;
             Field fldAccessory;
             OleDbCommand command = new OleDbCommand();
             Microsoft.Office.Interop.Access.Dao.Property prp;
@@ -516,10 +516,10 @@ namespace FenroVel
 
                 fldPneumatic.Properties.Append(prp);
 
-                fldelec = db.TableDefs["ComponentTypeGroup"].Fields["IsElectrical"];
-                prp = fldelec.CreateProperty("DisplayControl", Microsoft.Office.Interop.Access.Dao.DataTypeEnum.dbInteger, 106);
+                fldElectrical = db.TableDefs["ComponentTypeGroup"].Fields["IsElectrical"];
+                prp = fldElectrical.CreateProperty("DisplayControl", Microsoft.Office.Interop.Access.Dao.DataTypeEnum.dbInteger, 106);
 
-                fldelec.Properties.Append(prp);
+                fldElectrical.Properties.Append(prp);
 
                 fldAccessory = db.TableDefs["ComponentTypeGroup"].Fields["IsAccessory"];
                 prp = fldAccessory.CreateProperty("DisplayControl", Microsoft.Office.Interop.Access.Dao.DataTypeEnum.dbInteger, 106);
@@ -537,7 +537,7 @@ namespace FenroVel
             dt = null;
             db = null;
             fldAccessory = null;
-            fldelec = null;
+            fldElectrical = null;
             fld = null;
             fldPneumatic = null;
             dbe = null;

@@ -473,10 +473,10 @@ namespace FenroVel
         {
             if (IsComponentTypeUsed(compId) == false)
             {
-                OleDbTransaction pgfTrans = null;
+                OleDbTransaction transaction = null;
                 try
                 {
-                    pgfTrans = oConn.BeginTransaction();
+                    transaction = oConn.BeginTransaction();
                 }
                 catch (Exception ex)
                 {
@@ -484,26 +484,26 @@ namespace FenroVel
                 }
 
                 string sqlCommand = "Delete From ComponentProperties where componentTypeID=" + Conversions.ToString(compId);
-                if (CommandExicuteNonQuery(sqlCommand, pgfTrans) == true)
+                if (CommandExicuteNonQuery(sqlCommand, transaction) == true)
                 {
                     sqlCommand = "Delete From ComponentTypes where componentTypeID=" + Conversions.ToString(compId);
-                    if (CommandExicuteNonQuery(sqlCommand, pgfTrans) == true)
+                    if (CommandExicuteNonQuery(sqlCommand, transaction) == true)
                     {
-                        pgfTrans.Commit();
-                        pgfTrans.Dispose();
+                        transaction.Commit();
+                        transaction.Dispose();
                         return true;
                     }
                     else
                     {
-                        pgfTrans.Rollback();
-                        pgfTrans.Dispose();
+                        transaction.Rollback();
+                        transaction.Dispose();
                         return false;
                     }
                 }
                 else
                 {
-                    pgfTrans.Rollback();
-                    pgfTrans.Dispose();
+                    transaction.Rollback();
+                    transaction.Dispose();
                     return false;
                 }
             }
@@ -530,16 +530,16 @@ namespace FenroVel
             var dt = GetLinkedComponentTypeIDsForModelProperty(PropID);
             try
             {
-                OleDbTransaction pgfTrans = null;
-                pgfTrans = oConn.BeginTransaction();
+                OleDbTransaction transaction = null;
+                transaction = oConn.BeginTransaction();
                 string deleteCommand;
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     deleteCommand = "Delete From ComponentProperties Where PropertyID = " + Conversions.ToString(PropID);
-                    if (CommandExicuteNonQuery(deleteCommand, pgfTrans) == false)
+                    if (CommandExicuteNonQuery(deleteCommand, transaction) == false)
                     {
-                        pgfTrans.Rollback();
-                        pgfTrans.Dispose();
+                        transaction.Rollback();
+                        transaction.Dispose();
                         return false;
                     }
                 }
@@ -547,43 +547,43 @@ namespace FenroVel
                 bool hasMasterList = IsPRopertyHasMasterList(internalName);
 
                 deleteCommand = "Delete From Properties Where PropertyID = " + Conversions.ToString(PropID);
-                if (CommandExicuteNonQuery(deleteCommand, pgfTrans) == true)
+                if (CommandExicuteNonQuery(deleteCommand, transaction) == true)
                 {
                     deleteCommand = "Drop Table " + linkedTableName;
-                    if (CommandExicuteNonQuery(deleteCommand, pgfTrans) == true)
+                    if (CommandExicuteNonQuery(deleteCommand, transaction) == true)
                     {
                         if (hasMasterList == true)
                         {
                             deleteCommand = "Drop Table " + tableName;
-                            if (CommandExicuteNonQuery(deleteCommand, pgfTrans) == true)
+                            if (CommandExicuteNonQuery(deleteCommand, transaction) == true)
                             {
-                                pgfTrans.Commit();
+                                transaction.Commit();
                                 return true;
                             }
                             else
                             {
-                                pgfTrans.Rollback();
-                                pgfTrans.Dispose();
+                                transaction.Rollback();
+                                transaction.Dispose();
                                 return false;
                             }
                         }
                         else
                         {
-                            pgfTrans.Commit();
+                            transaction.Commit();
                             return true;
                         }
                     }
                     else
                     {
-                        pgfTrans.Rollback();
-                        pgfTrans.Dispose();
+                        transaction.Rollback();
+                        transaction.Dispose();
                         return false;
                     }
                 }
                 else
                 {
-                    pgfTrans.Rollback();
-                    pgfTrans.Dispose();
+                    transaction.Rollback();
+                    transaction.Dispose();
                     return false;
                 }
             }
@@ -598,31 +598,31 @@ namespace FenroVel
             int PropID = GetDesignPropertyID(displayName);
 
             var dt = GetLinkedComponentTypeIDsForDesignProperty(PropID);
-            OleDbTransaction pgfTrans = null;
-            pgfTrans = oConn.BeginTransaction();
+            OleDbTransaction transaction = null;
+            transaction = oConn.BeginTransaction();
             string deleteCommand;
             if (dt != null && dt.Rows.Count > 0)
             {
                 deleteCommand = "Delete From ComponentDesignProperties Where PropertyID = " + Conversions.ToString(PropID);
-                if (CommandExicuteNonQuery(deleteCommand, pgfTrans) == false)
+                if (CommandExicuteNonQuery(deleteCommand, transaction) == false)
                 {
-                    pgfTrans.Rollback();
-                    pgfTrans.Dispose();
+                    transaction.Rollback();
+                    transaction.Dispose();
                     return false;
                 }
             }
 
             deleteCommand = "Delete From DesignProperties Where PropertyID = " + Conversions.ToString(PropID);
-            if (CommandExicuteNonQuery(deleteCommand, pgfTrans) == true)
+            if (CommandExicuteNonQuery(deleteCommand, transaction) == true)
             {
-                pgfTrans.Commit();
-                pgfTrans.Dispose();
+                transaction.Commit();
+                transaction.Dispose();
                 return true;
             }
             else
             {
-                pgfTrans.Rollback();
-                pgfTrans.Dispose();
+                transaction.Rollback();
+                transaction.Dispose();
                 return false;
             }
         }

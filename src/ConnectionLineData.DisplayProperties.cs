@@ -265,10 +265,10 @@ namespace FenroVel
                 string IntName = Convert.ToString(row["InternalName"]);
                 string DispName = Convert.ToString(row["DisplayName"]);
                 int PropType = Convert.ToInt32(row["PropertyDataType"]);
-                bool isTextLength = false;
+                bool showUnit = false;
                 // Property type 2 sets ShowUnit to true for the info row.
                 if (PropType == 2) //Text
-                    isTextLength = true;
+                    showUnit = true;
 
 
                 if (Convert.ToBoolean(AddDisplayProperty(DispName, IntName)) == false)
@@ -280,7 +280,7 @@ namespace FenroVel
                 string Suffix = string.Empty;
                 string Prefix = string.Empty;
 
-                if (Convert.ToBoolean(AddDisplayPropertyInfo(DispPropID, PropID, true, Prefix, Suffix, isTextLength, 1)) == false)
+                if (Convert.ToBoolean(AddDisplayPropertyInfo(DispPropID, PropID, true, Prefix, Suffix, showUnit, 1)) == false)
                     return false;
 
                 DataTable Dt1 = GetConnecTypesWithDesignProperty(PropID);
@@ -309,9 +309,9 @@ namespace FenroVel
                 string IntName = Convert.ToString(row["InternalName"]);
                 string DispName = Convert.ToString(row["DisplayName"]);
                 int PropType = Convert.ToInt32(row["PropertyDataType"]);
-                bool isTextLength = false;
+                bool showUnit = false;
                 if (PropType == 2) //Text
-                    isTextLength = true;
+                    showUnit = true;
 
 
                 if (Convert.ToBoolean(AddDisplayProperty(DispName, IntName)) == false)
@@ -321,7 +321,7 @@ namespace FenroVel
                 string Suffix = string.Empty;
                 string Prefix = string.Empty;
 
-                if (Convert.ToBoolean(AddDisplayPropertyInfo(DispPropID, PropID, false, Prefix, Suffix, isTextLength, 1)) == false)
+                if (Convert.ToBoolean(AddDisplayPropertyInfo(DispPropID, PropID, false, Prefix, Suffix, showUnit, 1)) == false)
                     return false;
 
                 DataTable Dt1 = GetConnecTypesWithProperty(PropID);

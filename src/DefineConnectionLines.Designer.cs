@@ -533,13 +533,13 @@ namespace FenroVel
         {
             cmbLayer.Items.Clear();
             cmbLayer.Items.Add("ByLayer");
-            global::System.Data.DataTable esT;
-            esT = oConnectionData.GetConnectionLayers();
-            for (int i = 0, loopTo = esT.Rows.Count - 1; i <= loopTo; i++)
+            global::System.Data.DataTable layers;
+            layers = oConnectionData.GetConnectionLayers();
+            for (int i = 0, loopTo = layers.Rows.Count - 1; i <= loopTo; i++)
             {
-                if (esT.Rows[i][0].ToString().ToUpper() != "BYLAYER")
+                if (layers.Rows[i][0].ToString().ToUpper() != "BYLAYER")
                 {
-                    cmbLayer.Items.Add(esT.Rows[i][0]);
+                    cmbLayer.Items.Add(layers.Rows[i][0]);
                 }
             }
         }
@@ -564,13 +564,13 @@ namespace FenroVel
         {
             cmbLineType.Items.Clear();
             cmbLineType.Items.Add("ByLayer");
-            global::System.Data.DataTable esT;
-            esT = oConnectionData.GetConnectionPattern();
-            for (int i = 0, loopTo = esT.Rows.Count - 1; i <= loopTo; i++)
+            global::System.Data.DataTable layers;
+            layers = oConnectionData.GetConnectionPattern();
+            for (int i = 0, loopTo = layers.Rows.Count - 1; i <= loopTo; i++)
             {
-                if (esT.Rows[i][0].ToString().ToUpper() != "BYLAYER")
+                if (layers.Rows[i][0].ToString().ToUpper() != "BYLAYER")
                 {
-                    cmbLineType.Items.Add(esT.Rows[i][0]);
+                    cmbLineType.Items.Add(layers.Rows[i][0]);
                 }
             }
         }

@@ -588,8 +588,8 @@ namespace FenroVel
                 {
                     foreach (DataGridViewRow rowParts in DGVSearchResults.SelectedRows)
                     {
-                        int strDocumentID = Convert.ToInt32(rowParts.Cells["DocumentID"].Value);
-                        CompDataObject.DeleteDocument(strDocumentID);
+                        int documentID = Convert.ToInt32(rowParts.Cells["DocumentID"].Value);
+                        CompDataObject.DeleteDocument(documentID);
                         DGVSearchResults.Rows.Remove(rowParts);
                     }
                 }
