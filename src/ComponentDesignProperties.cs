@@ -399,7 +399,7 @@ namespace FenroVel
             // or Currency. In every other case they are cleared so nothing stale is saved.
             if (cmbDesignPropLinkedModelProp.SelectedIndex > 0)
             {
-                if ((((string)CmbDesignPropDataType.Text.ToUpper(new System.Globalization.CultureInfo("en-US"))) ?? "") == (resManager.GetString("Number").ToUpper() ?? "") | (((string)CmbDesignPropDataType.Text.ToUpper(new System.Globalization.CultureInfo("en-US"))) ?? "") == (resManager.GetString("Currency").ToUpper() ?? ""))
+                if ((CmbDesignPropDataType.Text.ToUpper(new System.Globalization.CultureInfo("en-US")) ?? "") == (resManager.GetString("Number").ToUpper() ?? "") | (CmbDesignPropDataType.Text.ToUpper(new System.Globalization.CultureInfo("en-US")) ?? "") == (resManager.GetString("Currency").ToUpper() ?? ""))
                 {
                     lblSearchLimit.Enabled = true;
                     lblSearchOperator.Enabled = true;

@@ -1941,12 +1941,12 @@ namespace FenroVel
                 // by default.
                 if (dataTypeId == (int)PropertySpec.EnumDataType.clsDataUnit)
                     isCurrencyProp = true;
-                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(AddDisplayProperty((string)DisplayName, (string)InternalName), true, false)))
+                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(AddDisplayProperty(DisplayName, InternalName), true, false)))
                 {
                     // The new display property is looked up again by display name to get its
                     // generated ID. Two properties with the same display name would resolve to the
                     // same ID.
-                    int dispPropId = GetDisplayPropertyID((string)DisplayName);
+                    int dispPropId = GetDisplayPropertyID(DisplayName);
                     if (!Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(AddDisplayPropertyInfo(dispPropId, PropertyID, true, string.Empty, string.Empty, isCurrencyProp, 1), true, false)))
                         return false;
                 }
@@ -1972,9 +1972,9 @@ namespace FenroVel
                 bool isCurrencyProp = false;
                 if (dataTypeId == (int)PropertySpec.EnumDataType.clsDataUnit)
                     isCurrencyProp = true;
-                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(AddDisplayProperty((string)DisplayName, (string)InternalName), true, false)))
+                if (Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(AddDisplayProperty(DisplayName, InternalName), true, false)))
                 {
-                    int dispPropId = GetDisplayPropertyID((string)DisplayName);
+                    int dispPropId = GetDisplayPropertyID(DisplayName);
                     if (!Conversions.ToBoolean(Operators.ConditionalCompareObjectEqual(AddDisplayPropertyInfo(dispPropId, PropertyID, false, string.Empty, string.Empty, isCurrencyProp, 1), true, false)))
                         return false;
                 }

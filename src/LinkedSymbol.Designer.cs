@@ -481,7 +481,7 @@ public class LinkedSymbol : Form
 			}
 			ImageListSelectedSymbols.Images.Add(bitmap);
 		}
-		int num2 = checked(checked(mvarSelectedItems.Count));
+		int num2 = mvarSelectedItems.Count;
 		for (int i = 1; i <= num2; i = checked(i + 1))
         {
             ListViewItem listViewItem = new ListViewItem("", checked(i - 1));

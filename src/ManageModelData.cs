@@ -2175,7 +2175,7 @@ namespace FenroVel
                     }
                     var oDataTable2 = mvarComponentData.GetAllModelPropertiesNew(componentTypeList, i, count, strCompType, manufacturer, TxtModelCode.Text, TxtModelFamily.Text, TxtPartNumber.Text);
                     oDataTable2.PrimaryKey = new[] { oDataTable2.Columns["ModelCodeId"] };
-                    oDataTable.Merge((DataTable)oDataTable2, false);
+                    oDataTable.Merge(oDataTable2, false);
                 }
             }
 

@@ -110,7 +110,7 @@ namespace FenroVel
                 }
 
                 // The value is stored as typed, without trimming, even though the Add check trims.
-                mvarComdata.InsertMasterPropertyValue(mvarPropertyInternalName, (string)txtPropertyName.Text);
+                mvarComdata.InsertMasterPropertyValue(mvarPropertyInternalName, txtPropertyName.Text);
                 lsbValues.Items.Add(txtPropertyName.Text);
                 txtPropertyName.Text = string.Empty;
             }

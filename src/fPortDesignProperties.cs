@@ -61,7 +61,7 @@ namespace FenroVel
         private void PopulatePropDataType()
         {
             cmbPropDataType.Items.Clear();
-            DataTable odt = (DataTable)mvarHydData.GetPropertiesType();
+            DataTable odt = mvarHydData.GetPropertiesType();
             cmbPropDataType.DataSource = odt;
             cmbPropDataType.DisplayMember = "DisplayName";
             cmbPropDataType.ValueMember = "PropertyType";
@@ -79,7 +79,7 @@ namespace FenroVel
 
             mvarHydData = new HyDrawGenData("");
             cmbUnitCategory.Items.Clear();
-            DataTable odt = (DataTable)mvarHydData.GetUnitCategories();
+            DataTable odt = mvarHydData.GetUnitCategories();
             // "Unitless" always comes first, which the SelectedIndex > 0 check in the save relies
             // on. Duplicate category names from the table are added only once.
             cmbUnitCategory.Items.Add(resManager.GetString("Unitless"));
