@@ -136,6 +136,42 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void ComponentDesignProperties_AnUnsavedEditIsOfferedForSavingOnTheNextNew_AndAnUneditedRowAsksNothing()
+		{
+			using (var form = Shown(new ComponentDesignProperties()))
+			using (var data = new ComponentData(""))
+			{
+				Invoke(form, "tbsAddNew_Click");
+				Assert.Equal(0, ExternalPortsTests.Answering(DialogResult.Yes, form, () => Invoke(form, "tbsAddNew_Click")));
+				form.txtDesignPropName.Text = "Orifice Size";
+				Assert.Equal(1, ExternalPortsTests.Answering(DialogResult.Yes, form, () => Invoke(form, "tbsAddNew_Click")));
+				Assert.True(data.GetDesignPropertyID("Orifice Size") > 0);
+				form.Dispose();
+			}
+		}
+
+		[Fact]
+		public void AssignPropertyToComponentType_TickingAnotherTypeAfterChoosingAPropertyToGoBelow_StillLinksBothTypes()
+		{
+			using (var data = new ComponentData(""))
+			{
+				data.InsertComponentType("Shuttle Valve A", 7, "S", true, 1, false);
+				data.InsertComponentType("Shuttle Valve B", 7, "S", true, 1, false);
+				int cost = data.GetPropertyID("Cost");
+				using (var assign = Shown(new AssignPropertyToComponentType(false, cost, false, true)))
+				{
+					assign.chkListComponentType.SetItemChecked(assign.chkListComponentType.Items.IndexOf("Shuttle Valve A"), true);
+					assign.lbProperties.SelectedItem = "Base Model";
+					assign.rbBelowSelProp.Checked = true;
+					assign.chkListComponentType.SetItemChecked(assign.chkListComponentType.Items.IndexOf("Shuttle Valve B"), true);
+					assign.butOK.PerformClick();
+				}
+				Assert.True(data.IsPropertyLinkedToComponentType("Shuttle Valve A", cost, 1));
+				Assert.True(data.IsPropertyLinkedToComponentType("Shuttle Valve B", cost, 1));
+			}
+		}
+
+		[Fact]
 		public void AssignPropertyToComponentType_LinksAModelPropertyBelowTheChosenOne_AndUnlinksAnUntickedType()
 		{
 			using (var data = new ComponentData(""))

@@ -159,6 +159,26 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void ARootMovedOntoAnExistingRoot_MergesTheSubFolderBothHave()
+		{
+			library.UseAccess();
+			string oldRoot = "http://merge-old.example.com", newRoot = "http://merge-new.example.com";
+			using (var data = new ComponentData("", null, 0))
+				Assert.True(data.InsertDocuments("M1.pdf", "Manuals", "/a/", oldRoot, true) && data.InsertDocuments("M2.pdf", "Manuals", "/b/", oldRoot, true) && data.InsertDocuments("M3.pdf", "Manuals", "/b/", newRoot, true));
+			using (var folders = new fEditFolder())
+			{
+				folders.Show();
+				folders.lsFolders.SelectedItem = oldRoot;
+				folders.txtFolderName.Text = newRoot;
+				folders.btnUpdate.PerformClick();
+			}
+			object newID = RootFolder(newRoot)["FolderID"];
+			using (var data = new ComponentData("", null, 0))
+				Assert.Equal(new[] { "/a/", "/b/" }, data.GetDocumentSubFolders().Rows.Cast<DataRow>().Where(row => row["FolderID"].Equals(newID)).Select(row => (string)row["FolderName"]).OrderBy(name => name));
+			Assert.Equal(newRoot, Document("M2.pdf")["FolderPath"]);
+		}
+
+		[Fact]
 		public void Categories_AreAddedAndRenamed_AndOnlyAnUnusedOneCanGo()
 		{
 			library.UseAccess();

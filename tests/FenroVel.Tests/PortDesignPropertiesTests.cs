@@ -76,6 +76,28 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void MoveUp_SwapsTheThirdOfFourWithTheSecond_AndKeepsEverySortKeyDistinct()
+		{
+			library.UseAccess();
+			Program.SetResourceManagers(new ResManager());
+			string[] added = { "Flange A", "Flange B", "Flange C", "Flange D" };
+			using (var form = new fPortDesignProperties())
+			using (var data = new ExternalPortData(""))
+			{
+				form.Show();
+				foreach (string name in added)
+					AddNamed(form, name);
+				Select(form, form.DGVProperties.Rows.Count - 2);
+				form.tsbMoveUp.PerformClick();
+				DataRow[] rows = data.GetDesignProperties().Rows.Cast<DataRow>().Where(row => added.Contains((string)row["DisplayName"])).ToArray();
+				foreach (string name in added)
+					data.DeletePortDesignProperty(name);
+				Assert.Equal(new[] { "Flange A", "Flange C", "Flange B", "Flange D" }, rows.Select(row => (string)row["DisplayName"]));
+				Assert.Equal(4, rows.Select(row => row["SortKey"]).Distinct().Count());
+			}
+		}
+
+		[Fact]
 		public void Save_RefusesAnEmptyNameAndANameInUse()
 		{
 			library.UseAccess();
