@@ -268,6 +268,23 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void Tube_WithACommaPressureUnderADotCulture_IsFoundByTheIdLookupAfterItsInsert()
+		{
+			var culture = System.Globalization.CultureInfo.CurrentCulture;
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+			try
+			{
+				using (var data = new ConnectionLineData("", null, 0))
+				{
+					data.AddPTMaterial("Stainless");
+					data.AddPipeOrTubeMandatory("Tube", "Stainless", "2,5", "8x1");
+					Assert.NotEqual(0, Convert.ToInt32(data.GetPipeOrTubeLineIDMandatory("Tube", "Stainless", "8x1", "2,5")));
+				}
+			}
+			finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+		}
+
+		[Fact]
 		public void PipesAndHoses_AreAddedWithAPickedMaterialSavedAsNewAndDeleted_ADuplicateIsRefused_AndAWorkbookIsImported()
 		{
 			using (var data = new ConnectionLineData("", null, 0))

@@ -130,6 +130,15 @@ namespace FenroVel.Tests
 				Shown(form).Item("Description").Value = "edited";
 				Assert.Equal(0, Answering(DialogResult.OK, form, form.tbsSave.PerformButtonClick));
 				Assert.Equal(new[] { "ORFS|-08|CAV-ORFS|-08 ORFS", "SAE|-08|CAV-SAE|edited" }, Ports("SAE", "ORFS"));
+
+				// A saved port given a size its type has is refused, and Add New then keeps the user on the edit.
+				NewPort(form, "SAE", "-12");
+				form.tbsSave.PerformButtonClick();
+				Select(form, "SAE", "-12");
+				Shown(form).Item("PortSize").Value = "-08";
+				Assert.Equal(1, Answering(DialogResult.OK, form, form.tbsSave.PerformButtonClick));
+				form.tbsAddNew.PerformClick();
+				Assert.Equal("-08", Shown(form).Item("PortSize").Value);
 			}
 		}
 

@@ -310,6 +310,14 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void TheModelPropertiesOfACodeThatMatchesNothing_AreAnEmptyList()
+		{
+			// Slow by the program's own design: ComponentData.GetModelDataWithRetry re-reads an empty result for about 7.5 s.
+			using (var data = new ComponentData())
+				Assert.Empty(data.GetModelProperties("4WE99", Metric));
+		}
+
+		[Fact]
 		public void ModelsAndAccessoriesSavedFromADrawing_LandInTheLibrary_AndAnUpdateKeepsAQuotedManufacturer()
 		{
 			using (var data = new ComponentData())

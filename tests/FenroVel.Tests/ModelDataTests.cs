@@ -208,6 +208,31 @@ namespace FenroVel.Tests
 				Assert.Single(Accessories("DV-200"));
 			}
 		}
+
+		[Fact]
+		public void Accessory_PickedAgainInTheEditor_RaisesItsQuantity_AsAChangeToSave()
+		{
+			using (var form = new ManageModelData(true, false))
+			{
+				form.Show();
+				var editor = Field<EditModelProperties>(form, "EditModelPropertiesctl");
+				foreach (string linked in new[] { "FT-1x1", "FT-1x2" })
+				{
+					Select(form, "CV-10");
+					ModelPickerTests.WithDialog<AddModelAccessoryLink>(() => Call(editor, "PropGridAccessories_FetchButtonClick"), link =>
+					{
+						link.RbtnAccessory.Checked = true;
+						link.cmbCompType.SelectedItem = "Fitting";
+						foreach (DataGridViewRow row in link.DGVAccessoriesList.Rows)
+							row.Selected = Convert.ToString(row.Cells["ModelCode"].Value) == "FT-1";
+						link.butOK.PerformClick();
+					});
+					Assert.True(editor.IsAnyChange());
+					form.tbsSaveData.PerformButtonClick();
+					Assert.Equal(new[] { linked }, Accessories("CV-10"));
+				}
+			}
+		}
 			/// <summary>
 		/// A symbol library of three valve symbols and a pump symbol in the default library's
 		/// "Miscellaneous Symbols": menu folders and GN_PAGEDATA rows, and each symbol's GIF.
