@@ -116,6 +116,20 @@ namespace FenroVel
             return -1;
         }
 
+        /// <summary>
+        /// Runs Refill, which fills CheckedList again, then ticks exactly the items whose text was
+        /// ticked before, so the ticks a user set survive the refill.
+        /// </summary>
+        public static void RefillKeepingTicks(CheckedListBox CheckedList, Action Refill)
+        {
+            List<string> checkedNames = new List<string>();
+            foreach (object checkedItem in CheckedList.CheckedItems)
+                checkedNames.Add(checkedItem.ToString());
+            Refill();
+            for (int i = 0; i <= CheckedList.Items.Count - 1; i++)
+                CheckedList.SetItemChecked(i, checkedNames.Contains(CheckedList.Items[i].ToString()));
+        }
+
         public static bool ValidateForRequiredData(HyDrawSystem.Properties oCompData, ref string MissingDataNames)
         {
             ResManager oResourceManager1 = new ResManager();

@@ -94,18 +94,9 @@ namespace FenroVel
 			FenroVel.fConnectionDesignProperties.SetResourceManager(resManager);
 			fConnectionDesignProperties fConnectionDesignProperties = new fConnectionDesignProperties(ShowAsDialog: true);
 			fConnectionDesignProperties.ShowDialog();
-			System.Collections.Generic.List<string> checkedNames = new System.Collections.Generic.List<string>();
-			foreach (object checkedItem in CheckedListBoxProperties.CheckedItems)
-			{
-				checkedNames.Add(checkedItem.ToString());
-			}
 			// The list is filled again after the child dialog closes so that newly added
 			// properties show. The ticks set here are kept.
-			PopulateProperties();
-			for (int i = 0; i <= CheckedListBoxProperties.Items.Count - 1; i++)
-			{
-				CheckedListBoxProperties.SetItemChecked(i, checkedNames.Contains(CheckedListBoxProperties.Items[i].ToString()));
-			}
+			MComponent.RefillKeepingTicks(CheckedListBoxProperties, PopulateProperties);
 		}
 
 		private void SelectConnectionDesignProperty_FormClosed(object sender, FormClosedEventArgs e)

@@ -97,16 +97,7 @@ namespace FenroVel
 			// here. The ticks set here are kept.
 			DisplayProperties displayProperties = new DisplayProperties(EnumItemType.Connection, ShowAsDialog: true);
 			displayProperties.ShowDialog();
-			System.Collections.Generic.List<string> checkedNames = new System.Collections.Generic.List<string>();
-			foreach (object checkedItem in CheckedListBoxProperties.CheckedItems)
-			{
-				checkedNames.Add(checkedItem.ToString());
-			}
-			PopulateList();
-			for (int i = 0; i <= CheckedListBoxProperties.Items.Count - 1; i++)
-			{
-				CheckedListBoxProperties.SetItemChecked(i, checkedNames.Contains(CheckedListBoxProperties.Items[i].ToString()));
-			}
+			MComponent.RefillKeepingTicks(CheckedListBoxProperties, PopulateList);
 		}
 
 		private void SelectConnectionDisplayProperty_FormClosed(object sender, FormClosedEventArgs e)

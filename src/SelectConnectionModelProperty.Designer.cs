@@ -80,16 +80,7 @@ namespace FenroVel
 			fConnectionModelProperties.SetResourceManager(resManager);
 			fConnectionModelProperties frm = new fConnectionModelProperties(true);
 			frm.ShowDialog();
-			System.Collections.Generic.List<string> checkedNames = new System.Collections.Generic.List<string>();
-			foreach (object checkedItem in CheckedListBoxProperties.CheckedItems)
-			{
-				checkedNames.Add(checkedItem.ToString());
-			}
-			PopulateProperties();
-			for (int i = 0; i <= CheckedListBoxProperties.Items.Count - 1; i++)
-			{
-				CheckedListBoxProperties.SetItemChecked(i, checkedNames.Contains(CheckedListBoxProperties.Items[i].ToString()));
-			}
+			MComponent.RefillKeepingTicks(CheckedListBoxProperties, PopulateProperties);
 		}
         private void SelectConnectionModelProperty_FormClosed(object sender, FormClosedEventArgs e)
         {

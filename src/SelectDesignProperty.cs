@@ -85,18 +85,9 @@ namespace FenroVel
 			ComponentDesignProperties.SetResourceManager(resManager);
 			ComponentDesignProperties frm = new ComponentDesignProperties(true);
 			frm.ShowDialog();
-			System.Collections.Generic.List<string> checkedNames = new System.Collections.Generic.List<string>();
-			foreach (object checkedItem in CheckedListBoxProperties.CheckedItems)
-			{
-				checkedNames.Add(checkedItem.ToString());
-			}
 			// Reloads so a property created in the editor appears at once, and the ticks set here
 			// are kept.
-			PopulateLsit();
-			for (int i = 0; i <= CheckedListBoxProperties.Items.Count - 1; i++)
-			{
-				CheckedListBoxProperties.SetItemChecked(i, checkedNames.Contains(CheckedListBoxProperties.Items[i].ToString()));
-			}
+			MComponent.RefillKeepingTicks(CheckedListBoxProperties, PopulateLsit);
 		}
 		private void SelectDesignProperty_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{

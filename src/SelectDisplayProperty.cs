@@ -85,18 +85,9 @@ namespace FenroVel
 			DisplayProperties.SetResourceManager(resManager);
 			DisplayProperties frm = new DisplayProperties(EnumItemType.Model, ShowAsDialog: true);
 			frm.ShowDialog();
-			System.Collections.Generic.List<string> checkedNames = new System.Collections.Generic.List<string>();
-			foreach (object checkedItem in CheckedListBoxProperties.CheckedItems)
-			{
-				checkedNames.Add(checkedItem.ToString());
-			}
 			// Refills the list so a newly created format shows up and the existing ticks are
 			// restored.
-			PopulateLsit();
-			for (int i = 0; i <= CheckedListBoxProperties.Items.Count - 1; i++)
-			{
-				CheckedListBoxProperties.SetItemChecked(i, checkedNames.Contains(CheckedListBoxProperties.Items[i].ToString()));
-			}
+			MComponent.RefillKeepingTicks(CheckedListBoxProperties, PopulateLsit);
 		}
 		private void SelectDisplayProperty_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{

@@ -66,23 +66,10 @@ namespace FenroVel
 		{
 			ComponentModelProperties.SetResourceManager(resManager);
 			ComponentModelProperties frm = new ComponentModelProperties(true);
-			System.Collections.Generic.Dictionary<string, bool> previousChecks = new System.Collections.Generic.Dictionary<string, bool>();
-			for (int i = 0; i < CheckedListBoxProperties.Items.Count; i++)
-			{
-				previousChecks[CheckedListBoxProperties.Items[i].ToString()] = CheckedListBoxProperties.GetItemChecked(i);
-			}
 			frm.ShowDialog();
 			// Reloads after the editor closes so a new property appears, still without mandatory
 			// items.
-			populateList();
-			for (int i = 0; i < CheckedListBoxProperties.Items.Count; i++)
-			{
-				bool bChecked;
-				if (previousChecks.TryGetValue(CheckedListBoxProperties.Items[i].ToString(), out bChecked))
-				{
-					CheckedListBoxProperties.SetItemChecked(i, bChecked);
-				}
-			}
+			MComponent.RefillKeepingTicks(CheckedListBoxProperties, populateList);
 		}
 		private void SelectModelProperty_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
