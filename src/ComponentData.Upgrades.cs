@@ -543,7 +543,8 @@ namespace FenroVel
             }
             catch (Exception ex)
             {
-
+                // Reported by the caller, FUpdateData.UpdateforCAD2019.
+                throw;
             }
         }
 

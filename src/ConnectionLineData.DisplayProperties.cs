@@ -579,9 +579,8 @@ namespace FenroVel
                     double ConfactorID = GetCurntUnitToDBUnitConFactor(mvarHyDrawGenData, ref iRound, "ID",UnitType);
                     ID = Math.Round((ID * ConfactorID), iRound);
                 }
-                // Unlike the lookups above, this uses the current culture for ToString, so on a
-                // comma-decimal locale the generated SQL carries a comma in the number.
-                Qry = Qry + " and  PipesNTubes.ID >= " + ID.ToString();
+                // As in the lookups above, the English culture keeps the decimal separator a dot.
+                Qry = Qry + " and  PipesNTubes.ID >= " + ID.ToString(System.Globalization.CultureInfo.CreateSpecificCulture("en-EN"));
             }
 
             if (pressure > 0)
@@ -593,7 +592,7 @@ namespace FenroVel
                     double Confactorp = GetCurntUnitToDBUnitConFactor(mvarHyDrawGenData, ref iRound, "RatedPressure",UnitType);
                     pressure = Math.Round((pressure * Confactorp), iRound);
                 }
-                Qry = Qry + " and  PipesNTubes.RatedPressure >= " + pressure.ToString();
+                Qry = Qry + " and  PipesNTubes.RatedPressure >= " + pressure.ToString(System.Globalization.CultureInfo.CreateSpecificCulture("en-EN"));
             }
 
             Qry += " order by ID,RatedPressure";
@@ -629,13 +628,13 @@ namespace FenroVel
             // above the given value, smallest first.
             if (ID > 0)
             {
-                Qry = Qry + " and  PipesNTubes.ID >= " + ID.ToString();
+                Qry = Qry + " and  PipesNTubes.ID >= " + ID.ToString(System.Globalization.CultureInfo.CreateSpecificCulture("en-EN"));
             }
 
             if (pressure > 0)
             {
      
-                Qry = Qry + " and  PipesNTubes.RatedPressure >= " + pressure.ToString();
+                Qry = Qry + " and  PipesNTubes.RatedPressure >= " + pressure.ToString(System.Globalization.CultureInfo.CreateSpecificCulture("en-EN"));
             }
 
             Qry += " order by ID,RatedPressure";

@@ -149,7 +149,7 @@ namespace FenroVel
         private int GetLineWeight(double value)
         {
             value = Math.Round(value, 3);
-            if (mvarDataHyDraw.GetCurrentDataUnitType() == global::HyDrawSystem.Utilities.EnumUnitType.eImperial)
+            if (mvarDataHyDraw.GetCurrentDataUnitType() != global::HyDrawSystem.Utilities.EnumUnitType.eImperial)
             {
                 for (int i = 1, loopTo = LineWeightMetric.Length - 1; i <= loopTo; i++)
                 {

@@ -1141,12 +1141,11 @@ namespace FenroVel
         }
 
         /// <summary>
-        /// The duplicate check looks at PortProperty, not PortDesignProperty, so a design property
-        /// may share a name with another design property but not with a port property.
+        /// A design property whose display name another design property has is not inserted.
         /// </summary>
         public bool InsertPortDesignProperty(string DisplayName, int dataType, int UnitId, bool isDisplay)
         {
-            if (isPortPropertyExists(DisplayName))
+            if (isPortDesignPropertyExists(DisplayName))
                 return false;
             // The internal name comes from the current maximum ID plus one. For example, with a
             // maximum of 7 the name is DesignProperty8. Two inserts at the same moment could pick

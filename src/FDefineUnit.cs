@@ -245,6 +245,15 @@ namespace FenroVel
 			{
 				return;
 			}
+
+			// Stays true unless some row holds a negative precision.
+			var NegativePrecision = true;
+			ValidateRowValue(this.DGVUnits, ref NegativePrecision);
+			if (!NegativePrecision)
+			{
+				Interaction.MsgBox(resManager.GetString("PrecisionShouldNotBeNegative"), MsgBoxStyle.ApplicationModal, this.Text);
+				return;
+			}
 			
 			// The Tag holds the name as loaded. A rename to an existing name is refused before
 			// anything is written.
@@ -266,15 +275,6 @@ namespace FenroVel
 				}
 			}
 
-			// Stays true unless some row holds a negative precision.
-			var NegativePrecision = true;
-			ValidateRowValue(this.DGVUnits, ref NegativePrecision);
-			if (!NegativePrecision)
-			{
-				Interaction.MsgBox(resManager.GetString("PrecisionShouldNotBeNegative"), MsgBoxStyle.ApplicationModal, this.Text);
-				return;
-			}
-			
 			// Runs after the rename above, so the category ID is looked up under the new name.
 			UpdateUnitDeatils();
 			if (Conversions.ToBoolean(Operators.ConditionalCompareObjectNotEqual(this.TxtCategoryName.Text, this.TxtCategoryName.Tag, false)))

@@ -342,7 +342,7 @@ namespace FenroVel
 			// The backup runs before any table is changed, so the copied files hold the
 			// pre-migration data.
 			UpdateforCAD2018();
-			// The dialog reports OK only when the first two migration stages succeeded.
+			// The dialog reports OK only when all three migration stages succeeded.
 			this.DialogResult = bMigrationFailed ? DialogResult.Abort : DialogResult.OK;
 			this.Close();
 		}
@@ -350,7 +350,7 @@ namespace FenroVel
 		private void UpdateforCAD2018()
 		{
 			// Each of the three stages has its own try block. A failure in the first stage stops
-			// the later stages; failures in the first two stages are reported.
+			// the later stages; failures in every stage are reported.
 			try
 			{
 				HyDrawGenData oGenData = new HyDrawGenData(oDataPath, null, 0);
@@ -397,6 +397,8 @@ namespace FenroVel
 			}
 			catch (Exception ex)
 			{
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, this.Text);
+				bMigrationFailed = true;
 			}
 		}
 
@@ -413,6 +415,7 @@ namespace FenroVel
 			}
 			catch (Exception ex)
 			{
+				Interaction.MsgBox(ex.Message, MsgBoxStyle.Critical, this.Text);
 			}
 		}
 

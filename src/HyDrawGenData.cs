@@ -945,9 +945,8 @@ namespace FenroVel
 		public bool UpdateUnit(string oldUnitName, string newUnitName, int precisionValue)
 		{
 			bool success = false;
-			// The update runs only when newUnitName already exists as a unit. InsertUnit below
-			// uses the opposite check.
-			if (this.isUnitExists(newUnitName))
+			// The update runs only when no unit has newUnitName yet, as InsertUnit below checks.
+			if (!this.isUnitExists(newUnitName))
 			{
 				string sqlCommandText = "Update Unit Set Unit =?,UnitPrecision = " + precisionValue.ToString() + " Where Unit =?";
 				success = this.TransactedCommandExicuteNonQuery(sqlCommandText, newUnitName, oldUnitName);
@@ -979,14 +978,14 @@ namespace FenroVel
 		{
 			string sqlCommandText;
 			// Upsert in two steps: update the existing From/To pair, or insert a new one. The
-			// factor is written as a quoted string using the current culture's ToString.
+			// factor is passed as a parameter, whatever the current culture's decimal separator.
 			if (this.isUnitConversioFactorExists(FromUnitID, ToUnitID))
 			{
-				sqlCommandText = "Update UnitConversion set MultiplicationFactor = '" + ConversionFactor.ToString() + "' Where FromUnitID = " + FromUnitID.ToString() + " and ToUnitID = " + ToUnitID.ToString();
-				return this.TransactedCommandExicuteNonQuery(sqlCommandText);
+				sqlCommandText = "Update UnitConversion set MultiplicationFactor = ? Where FromUnitID = " + FromUnitID.ToString() + " and ToUnitID = " + ToUnitID.ToString();
+				return this.TransactedCommandExicuteNonQuery(sqlCommandText, ConversionFactor);
 			}
-			sqlCommandText = "Insert Into UnitConversion(FromUnitID,ToUnitID,MultiplicationFactor) Values(" + FromUnitID.ToString() + "," + ToUnitID.ToString() + ",'" + ConversionFactor.ToString() + "')";
-			return this.TransactedCommandExicuteNonQuery(sqlCommandText);
+			sqlCommandText = "Insert Into UnitConversion(FromUnitID,ToUnitID,MultiplicationFactor) Values(" + FromUnitID.ToString() + "," + ToUnitID.ToString() + ",?)";
+			return this.TransactedCommandExicuteNonQuery(sqlCommandText, ConversionFactor);
 		}
 
 		public bool SetDefaultLibrary(string defaultLib, int value)
@@ -2051,14 +2050,12 @@ namespace FenroVel
 				OleDbDataReader dReader = this.GetDataReaderReader(sqlCommandText);
 				try
 				{
-					// If the Working row is readable, the method returns true here, and the ISO
-					// layer updates below are skipped. They run only when the read throws and
-					// execution falls past the catch, which instead returns false.
+					// If the Working row cannot be read, the catch returns false and the ISO
+					// layer updates below are skipped.
 					dReader.Read();
 					if (dReader[0].ToString() != null)
 					{
 						result = true;
-						return result;
 					}
 				}
 				catch (Exception ex2)
@@ -2323,9 +2320,9 @@ namespace FenroVel
 			{
 				string sqlCommandText = "SELECT d.name DatabaseName FROM sys.databases d ";
 				DataTable dt = this.FillUsingAdapterAndReturnDataTable(sqlCommandText, "Databases");
-				// Returns the first database other than master, in server order. With none, the
-				// indexer throws and an empty string is returned.
-				string DB = dt.Select("DatabaseName <> 'master'")[0][0].ToString();
+				// Returns the first database other than the system ones, in server order. With
+				// none, the indexer throws and an empty string is returned.
+				string DB = dt.Select("DatabaseName NOT IN ('master', 'tempdb', 'model', 'msdb')")[0][0].ToString();
 				result = DB;
 			}
 			catch
@@ -2392,8 +2389,12 @@ namespace FenroVel
 			// the exclusive lock. Multi-user is restored under the new name.
 			string sqlCommandText = "ALTER DATABASE [" + QuoteName(OldName) + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE";
 			this.CommandExicuteNonQueryForCreate(sqlCommandText);
+			// A failed rename restores multi-user on the old name.
 			sqlCommandText = "ALTER DATABASE [" + QuoteName(OldName) + "] MODIFY NAME = [" + QuoteName(NewName) + "]";
-			this.CommandExicuteNonQueryForCreate(sqlCommandText);
+			if (!Conversions.ToBoolean(this.CommandExicuteNonQueryForCreate(sqlCommandText)))
+			{
+				NewName = OldName;
+			}
 			sqlCommandText = "ALTER DATABASE [" + QuoteName(NewName) + "] SET MULTI_USER WITH ROLLBACK IMMEDIATE";
 			this.CommandExicuteNonQueryForCreate(sqlCommandText);
 		}
@@ -2528,18 +2529,16 @@ namespace FenroVel
 			bool flag;
 			if (MComponent.UseSQLLibrary)
 			{
-				// On SQL Server the count is the first column of the first matching
-				// INFORMATION_SCHEMA row, passed through the integer helper; no match gives null,
-				// which converts to 0.
-				string sqlCommandText = "SELECT * From INFORMATION_SCHEMA.TABLES Where TABLE_SCHEMA = 'dbo'And TABLE_NAME = ?;";
+				// On SQL Server the matching INFORMATION_SCHEMA rows are counted.
+				string sqlCommandText = "SELECT COUNT(*) From INFORMATION_SCHEMA.TABLES Where TABLE_SCHEMA = 'dbo'And TABLE_NAME = ?;";
 				int iCount = this.GetIntegerValueUsingCommandExecuteScalar(sqlCommandText, TblName);
 				flag = iCount >= 1;
 			}
 			else
 			{
-				// On Access, GetSchema() with no arguments returns one row per schema collection,
-				// and column 2 of each row is compared case-insensitively with TblName.
-				flag = this.oConn.GetSchema().Rows.OfType<DataRow>().Any((DataRow dRow) => dRow[2].ToString().ToLowerInvariant().Equals(TblName.ToLowerInvariant()));
+				// On Access, GetSchema("Tables") returns one row per table, and column 2 of each
+				// row (TABLE_NAME) is compared case-insensitively with TblName.
+				flag = this.oConn.GetSchema("Tables").Rows.OfType<DataRow>().Any((DataRow dRow) => dRow[2].ToString().ToLowerInvariant().Equals(TblName.ToLowerInvariant()));
 			}
 			return flag;
 		}

@@ -142,10 +142,10 @@ public partial class fAddDocuments : Form
     {
         if (e.Node == null)
             return;
-        // A single click on a folder that has subfolders selects it and toggles its expansion.
+        // A single click on a folder that has subfolders toggles its expansion and selects it;
+        // it is selected after the toggle, which clears the selection.
         if (e.Node.Nodes.Count > 0 & e.Clicks == 1)
         {
-            e.Node.TreeView.SelectedNode = e.Node;
             if (e.Node.IsExpanded)
             {
                 e.Node.Collapse();
@@ -154,6 +154,7 @@ public partial class fAddDocuments : Form
             {
                 e.Node.Expand();
             }
+            e.Node.TreeView.SelectedNode = e.Node;
         }
         ListView1.Items.Clear();
         // The node Name holds the full folder path.

@@ -297,5 +297,19 @@ namespace FenroVel.Tests
 				Assert.Equal(general.GetUnitsByCategoryID(general.GetUnitCategoryID("Force")).Rows.Count, general.GetUnitsByCategoryID(general.GetUnitCategoryID("Thrust")).Rows.Count);
 			}
 		}
+
+		[Fact]
+		public void FDefineUnit_ARenameWithANegativePrecision_IsRefusedBeforeTheNewNameIsWritten()
+		{
+			using (var form = Shown(new FDefineUnit()))
+			{
+				form.LsUnitCategories.SelectedItem = "Force";
+				form.TxtCategoryName.Text = "Push";
+				form.DGVUnits.Rows[0].Cells[1].Value = "-1";
+				Assert.Equal(1, ExternalPortsTests.Answering(DialogResult.OK, form, form.ButSave.PerformClick));
+			}
+			using (var general = new HyDrawGenData(""))
+				Assert.True(general.isUnitCategoryExists("Force") && !general.isUnitCategoryExists("Push"));
+		}
 	}
 }

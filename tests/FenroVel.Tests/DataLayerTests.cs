@@ -30,6 +30,7 @@ namespace FenroVel.Tests
 				Assert.Contains("Hydraulic", Column(general.GetApplications(), "Application"));
 				Assert.True(general.InsertUnit("ft's " + sqlServer, 2));
 				Assert.True(general.isUnitExists("FT'S " + sqlServer));
+				Assert.True(general.CheckIfTblExists("unit") && !general.CheckIfTblExists("NoSuchTable"));
 			}
 			using (var components = new ComponentData("", null, 0))
 			{

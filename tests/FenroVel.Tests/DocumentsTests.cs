@@ -106,6 +106,29 @@ namespace FenroVel.Tests
 		}
 
 		[Fact]
+		public void AClickedFolderWithSubFolders_StaysSelected_AndItsCheckedFileIsAdded()
+		{
+			library.UseAccess();
+			string root = Path.Combine(library.Root, "tree");
+			Directory.CreateDirectory(Path.Combine(root, "valves", "cetop"));
+			File.WriteAllText(Path.Combine(root, "valves", "V1.pdf"), "");
+			using (var data = new ComponentData("", null, 0))
+				data.AddDocsDescription("Manuals");
+			using (var add = new fAddDocuments())
+			{
+				add.Show();
+				add.DocumentOnLAN.Checked = true;
+				add.TxtPath.Text = root;
+				Invoke(add, "LoadFolderList");
+				Invoke(add, "TreeView1_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(add.trvSubFolder.Nodes[0], MouseButtons.Left, 1, 0, 0));
+				add.ListView1.Items[0].Checked = true;
+				add.cmbCategory.Text = "Manuals";
+				Assert.Equal(1, ExternalPortsTests.Answering(DialogResult.OK, add, add.ButOK.PerformClick));
+			}
+			Assert.Equal("valves", Document("V1.pdf")["FolderName"]);
+		}
+
+		[Fact]
 		public void TheFileList_IsSortedByName_AndAColumnClickReversesIt()
 		{
 			library.UseAccess();

@@ -119,7 +119,7 @@ namespace FenroVel.Tests
 				"ALTER TABLE ConnectionLineType DROP COLUMN LineTypeInternalName", "DROP TABLE TableNameID", "DROP TABLE TableNameOD",
 				"DROP TABLE TableNameWallThickness", "ALTER TABLE PipesNTubes ADD ID DOUBLE", "ALTER TABLE PipesNTubes ADD OD DOUBLE",
 				"ALTER TABLE PipesNTubes ADD WallThickness DOUBLE", "DELETE FROM LibraryDetails WHERE IsSubSystem = True",
-				"ALTER TABLE LibraryDetails DROP COLUMN IsSubSystem", "DELETE FROM ConnectionType WHERE InternalName = 'Working'",
+				"ALTER TABLE LibraryDetails DROP COLUMN IsSubSystem", "DELETE FROM ConnectionType WHERE InternalName = 'Working'", "UPDATE ConnectionType SET Layer = InternalName",
 				"INSERT INTO PipesNTubes (LineTypeID, MaterialID, RatedPressure, NominalSize, ID, OD, WallThickness) VALUES (1, 1, 160, '1/2', 15.8, 21.3, 2.77)",
 				"INSERT INTO PipesNTubes (LineTypeID, MaterialID, RatedPressure, NominalSize, ID, OD, WallThickness) VALUES (2, 1, 250, '12', 10, 12, 1)");
 			// The CAD 2019 upgrade splits a group of several media into one group per medium (MotorP beside Motor); join them again.
@@ -195,6 +195,9 @@ namespace FenroVel.Tests
 				Assert.Equal(new[] { "21.3", "12" }, Column(Query(general, "SELECT OD FROM TableNameOD ORDER BY LineID"), "OD"));
 				Assert.Equal(new[] { "Pipe", "Tube", "Hose", "DrillHole", "Wire" }, Column(Query(general, "SELECT LineTypeInternalName FROM ConnectionLineType ORDER BY LineTypeID"), "LineTypeInternalName"));
 				Assert.Single(Query(general, "SELECT * FROM LibraryDetails WHERE IsSubSystem = True AND LibraryName = 'SubSystems'").Rows);
+				DataTable lines = Query(general, "SELECT ConnectionType, Layer FROM ConnectionType WHERE ConnectionTypeID <= 4 ORDER BY ConnectionTypeID");
+				Assert.Equal(new[] { "Pressure", "Reservoir", "Control", "Drain" }, Column(lines, "ConnectionType"));
+				Assert.Equal(new[] { "ISO_LIN_PRE", "ISO_LIN_RES", "ISO_LIN_CON", "ISO_LIN_DRA" }, Column(lines, "Layer"));
 				Assert.Equal(5, Query(Path.Combine(root, "SubSystems", "MenuData", "SubsystemData.mdb"), "SELECT * FROM MenuData").Rows.Count);
 				using (var data = new ComponentData())
 					Assert.True(Upgrading(() => data.UpdatetoCAD2018() && data.UpdatetoCAD2019(), dialog => dialog.butCancel.PerformClick(), out shown));
